@@ -242,6 +242,8 @@ namespace V6
 
         public void updateTC()
         {
+            // The converter hands labelTC to -timecode, so it shows hours:minutes:seconds:frames.
+            labelTC.Text = hours + ":" + minutes + ":" + seconds + ":" + frames;
         }
 
         private void noTC()

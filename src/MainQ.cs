@@ -12,6 +12,7 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Threading;
 using Microsoft.Win32;
+using static V6.formPlayer;
 
 using MySql.Data.MySqlClient;
 

@@ -205,40 +205,40 @@ namespace V6
         #region mpv handlers
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate IntPtr MpvCreate();
+        internal delegate IntPtr MpvCreate();
         private MpvCreate _mpvCreate;
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate int MpvInitialize(nint mpv);
+        internal delegate int MpvInitialize(nint mpv);
         private MpvInitialize _mpvInitialize;
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate int MpvCommand(nint mpv, nint strings);
+        internal delegate int MpvCommand(nint mpv, nint strings);
         private MpvCommand _mpvCommand;
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate void MpvTerminateDestroy(nint mpv);
+        internal delegate void MpvTerminateDestroy(nint mpv);
         private MpvTerminateDestroy _mpvTerminateDestroy;
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate int MpvSetOption(nint mpv, byte[] name, int format, ref long data);
+        internal delegate int MpvSetOption(nint mpv, byte[] name, int format, ref long data);
         private MpvSetOption _mpvSetOption;
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate int MpvSetOptionString(nint mpv, byte[] name, byte[] value);
+        internal delegate int MpvSetOptionString(nint mpv, byte[] name, byte[] value);
         private MpvSetOptionString _mpvSetOptionString;
 
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate int MpvGetPropertystring(nint mpv, byte[] name, int format, ref nint data);
+        internal delegate int MpvGetPropertystring(nint mpv, byte[] name, int format, ref nint data);
         private MpvGetPropertystring _mpvGetPropertyString;
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate int MpvSetProperty(nint mpv, byte[] name, int format, ref byte[] value);
+        internal delegate int MpvSetProperty(nint mpv, byte[] name, int format, ref byte[] value);
         private MpvSetProperty _mpvSetProperty;
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private delegate void MpvFree(nint data);
+        internal delegate void MpvFree(nint data);
         private MpvFree _mpvFree;
         #endregion
         /// <summary>
