@@ -157,6 +157,7 @@ namespace V6
             this.label5.Click += new EventHandler(this.label5_Click_1);
             this.label5.MouseEnter += new EventHandler(this.label5_MouseEnter);
             this.label5.MouseLeave += new EventHandler(this.label5_MouseLeave);
+            this.label5.MouseDown += new MouseEventHandler(this.label5_MouseDown);
             // 
             // labelTitle
             // 
