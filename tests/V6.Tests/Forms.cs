@@ -43,5 +43,23 @@ namespace V6.Tests
         public static void Click(object form, string item) => Field<ToolStripMenuItem>(form, item).PerformClick();
 
         public static Form Open(string name) => Application.OpenForms[name];
+
+        public static object Call(object form, string method, params object[] args) =>
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+
+        /// <summary>
+        /// Runs act once on the next window whose type name contains kind (a MessageBox, a dialog
+        /// form), from a timer that keeps ticking inside the modal loop that shows it.
+        /// </summary>
+        public static void OnModal(string kind, Action<Form> act)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                    if (f.GetType().Name.Contains(kind) && f.Visible) { timer.Stop(); act(f); return; }
+            };
+            timer.Start();
+        }
     }
 }
