@@ -432,6 +432,8 @@ namespace V6
         private void toolStripMenuItem3_Click(object sender, EventArgs e)   // Load playlist
         {
             if (checkBoxLock.Checked) { labelTitle.Focus(); return; }
+            // A playlist replaces an imported S-EDL, whose three-column layout listView1_Resize would still size.
+            isEDL = 0;
             int x = 0;
             openFiles.Filter           = "Playlist files |*.play;";
             openFiles.Multiselect      = false;

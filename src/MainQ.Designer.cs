@@ -1158,7 +1158,7 @@ namespace V6
             this.KeyPreview = true;
             this.MinimumSize = new Size(764, 110);
             this.Name = "MainQ";
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.StartPosition = FormStartPosition.Manual;
             this.Text = "V6";
             this.Activated += new EventHandler(this.MainQ_Activated);
             this.Deactivate += new EventHandler(this.MainQ_Deactivate);

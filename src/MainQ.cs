@@ -701,8 +701,10 @@ namespace V6
             Color Col = Color.FromArgb(50, 50, 55);
             Color Col2 = Color.FromArgb(cCaption, cCaption, 30);
 
-            e.Item.BackColor = ((e.ItemIndex % 2 == 1) ? Color.FromArgb(255, Col.R, Col.G, Col.B)
+            Color rowCol = ((e.ItemIndex % 2 == 1) ? Color.FromArgb(255, Col.R, Col.G, Col.B)
                 : Color.FromArgb(255, Col2.R, Col2.G, Col2.B));
+            // Mono repaints the list on every BackColor set, even to the same colour.
+            if (e.Item.BackColor != rowCol) e.Item.BackColor = rowCol;
             e.Item.UseItemStyleForSubItems = true;
 
             e.DrawBackground();

@@ -123,7 +123,8 @@ namespace V6
             this.textBoxLogDir.Name = "textBoxLogDir";
             this.textBoxLogDir.ReadOnly = true;
             this.textBoxLogDir.Size = new Size(320, 20);
-            this.textBoxLogDir.Click += new EventHandler(this.textBoxLogDir_Click);
+            // MouseUp, not Click: Mono's TextBox raises no Click for a mouse click.
+            this.textBoxLogDir.MouseUp += new MouseEventHandler(this.textBoxLogDir_Click);
             // 
             // UIprefs
             // 
