@@ -1,0 +1,206 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace V6.Tests
+{
+    /// <summary>
+    /// The converter pipelines that run outside programs (stand-ins in stubs/): MPEG MXF through
+    /// bmxtranswrap, OP-Atom through raw2bmx, OP1a in through bmxtranswrap, the discs through
+    /// tsMuxeR and JPEG2000 through opendcp_j2k. Clips are dropped on the queue, the Converter is
+    /// opened from the queue's menu, the codec is picked from its menu, and the outputs are read
+    /// back with ffprobe.
+    /// </summary>
+    public class AtomTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "atom-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+
+        public AtomTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        static string Run(string exe, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string err = p.StandardError.ReadToEndAsync().Result;
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return o + err;
+        }
+
+        /// <summary>A 1 s test clip; audio is a stereo sine unless silent.</summary>
+        string Clip(string name, string size, string rate, bool silent = false, string codec = "-c:v libx264 -pix_fmt yuv420p")
+        {
+            string f = Path.Combine(dir, name);
+            Run("ffmpeg", "-v error -f lavfi -i testsrc=size=" + size + ":rate=" + rate + ":duration=1" +
+                (silent ? "" : " -f lavfi -i sine=duration=1 -ac 2 -ar 48000") + " " + codec + " -y \"" + f + "\"");
+            return f;
+        }
+
+        static string Probe(string file, string entries, string stream = "v:0") =>
+            Run("ffprobe", "-v error -select_streams " + stream + " -show_entries " + entries + " -of default=nw=1:nk=1 \"" + file + "\"").Trim().Replace("\r", "");
+
+        /// <summary>A transport stream lists each stream under its program too; each value is kept once.</summary>
+        static string ProbeTs(string file, string entries, string stream = "v:0") =>
+            string.Join("\n", Probe(file, entries, stream).Split('\n').Where(t => t != "").Distinct());
+
+        /// <summary>Queue holding the clip, Converter opened from its menu, output folder picked, codec chosen.</summary>
+        Converter Open(string clip, string codecItem)
+        {
+            var q = Forms.OpenQueue();
+            Forms.Pump(() => Forms.Open("Splash") == null);
+            Forms.Call(q, "listView1_DragDrop", q.listView1, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { clip }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Forms.Pump(() => q.labelNumFrames.Text != "0" && q.labelNumFrames.Text != "", 5000);
+            Forms.Click(q, "toolStripMenuItem5");
+            Assert.True(Forms.Pump(() => Forms.Open("Converter")?.Visible == true), "converter not open");
+            var c = (Converter)Forms.Open("Converter");
+            Forms.OnModal("DirectoryView", f =>
+            {
+                Forms.Field<TextBox>(f, "textBoxPath").Text = dir;
+                Forms.Field<Button>(f, "buttonOK").PerformClick();
+            });
+            Forms.Call(c, "textBoxRootDir_Click", c, EventArgs.Empty);
+            Forms.Click(c, codecItem);
+            return c;
+        }
+
+        /// <summary>Renders the queue (Render New Video) and returns the folder the clip went to.</summary>
+        static string Render(Converter c)
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Forms.Field<Button>(c, "buttonConvert").PerformClick();
+            var bw = Forms.Field<System.ComponentModel.BackgroundWorker>(c, "bwConvert");
+            Assert.True(Forms.Pump(() => !bw.IsBusy, 60000), "render did not finish: " + Forms.Field<string>(c, "argz"));
+            return Forms.Field<string>(c, "renderDir").Replace('\\', '/');
+        }
+
+        const string OpAtom = "060e2b34.04010102.0d010201.10030000";
+        const string Op1a = "060e2b34.04010101.0d010201.01010900";
+
+        static string Pattern(string file) => Probe(file, "format_tags=operational_pattern_ul", "v:0").Split('\n').Last();
+
+        [Fact]
+        public void MpegMxfIsRewrappedAsOp1a()
+        {
+            var c = Open(Clip("m.mov", "160x90", "25"), "mPEGMXFToolStripMenuItem");
+            Forms.Click(c, "toolStripMenuItem43"); // 48k 16-bit: MXF carries PCM
+            string o = Path.Combine(Render(c), "m.mxf");
+            Assert.True(File.Exists(o), o);
+            Assert.Equal(Op1a, Pattern(o));
+            Assert.Equal("mpeg2video\n4:2:2\n1920\n1080", Probe(o, "stream=codec_name,profile,width,height"));
+            Assert.Equal("pcm_s16le", Probe(o, "stream=codec_name", "a:0"));
+            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(o), "tmp.mxf")), "tmp.mxf left");
+        }
+
+        [Fact]
+        public void OpAtomDnxhdWrapsVideoAndEachChannel()
+        {
+            var c = Open(Clip("d.mov", "1920x1080", "25"), "toolStripMenuItem46");
+            string outDir = Render(c);
+            string v = Path.Combine(outDir, "d_v1.mxf");
+            Assert.Equal(OpAtom, Pattern(v));
+            Assert.Equal("dnxhd\n1920\n1080\nyuv422p\n25/1", Probe(v, "stream=codec_name,width,height,pix_fmt,r_frame_rate"));
+            foreach (string a in new[] { "d_a1.mxf", "d_a2.mxf" })
+                Assert.Equal("pcm_s16le\n48000\n1", Probe(Path.Combine(outDir, a), "stream=codec_name,sample_rate,channels", "a:0"));
+            Assert.Equal("d", Probe(v, "format_tags=material_package_name"));
+            // The interim essence and wave files go once d_v1.mxf exists.
+            Assert.Empty(Directory.GetFiles(outDir, "d.*"));
+        }
+
+        [Fact]
+        public void OpAtomXdcamWrapsIntraMpeg2()
+        {
+            var c = Open(Clip("x.mov", "1920x1080", "25"), "toolStripMenuItem51");
+            string outDir = Render(c);
+            string v = Path.Combine(outDir, "x_v1.mxf");
+            Assert.Equal(OpAtom, Pattern(v));
+            Assert.Equal("mpeg2video\n4:2:2\n1920\n1080\n25/1", Probe(v, "stream=codec_name,profile,width,height,r_frame_rate"));
+            Assert.Equal(new[] { "I" }, Probe(v, "frame=pict_type").Split('\n').Where(t => t != "").Distinct());
+            Assert.True(File.Exists(Path.Combine(outDir, "x_a2.mxf")));
+            Assert.Empty(Directory.GetFiles(outDir, "x.*"));
+        }
+
+        [Fact]
+        public void Op1aInIsRewrappedAsOpAtomWithTheTapeName()
+        {
+            string src = Clip("o.mxf", "320x180", "25", false, "-c:v mpeg2video -pix_fmt yuv422p -b:v 10M -c:a pcm_s16le -f mxf");
+            var c = Open(src, "toolStripMenuItem50");
+            Forms.Field<TextBox>(c, "textBoxPrefix").Text = "tape7";
+            string outDir = Render(c);
+            Assert.EndsWith("/tape7", outDir);
+            string v = Path.Combine(outDir, "o_v1.mxf");
+            Assert.Equal(OpAtom, Pattern(v));
+            Assert.Equal("mpeg2video\n320\n180", Probe(v, "stream=codec_name,width,height"));
+            Assert.Equal(2, Directory.GetFiles(outDir, "o_a*.mxf").Length); // one file per channel
+            Assert.Equal("pcm_s16le\n1", Probe(Path.Combine(outDir, "o_a2.mxf"), "stream=codec_name,channels", "a:0"));
+        }
+
+        /// <summary>The discs: BluRay and AVCHD go through bluray.meta and tsMuxeR, .MTS is ffmpeg's m2ts alone.</summary>
+        [Theory]
+        [InlineData("toolStripMenuItem59", "--blu-ray")]
+        [InlineData("toolStripMenuItem60", "--avchd")]
+        [InlineData("toolStripMenuItem61", null)]
+        public void DiscsAreMuxedForTheirStandard(string item, string flag)
+        {
+            var c = Open(Clip("b.mov", "160x90", "25"), item);
+            string outDir = Render(c);
+            string m2ts = Path.Combine(outDir, "b.m2ts");
+            Assert.Equal("h264\nMain\n0x1011", ProbeTs(m2ts, "stream=codec_name,profile,id"));
+            string disc = Path.Combine(outDir, "b", "BDMV", "STREAM", "00000.m2ts");
+            if (flag == null)
+            {
+                Assert.False(Directory.Exists(Path.Combine(outDir, "b")));
+                return;
+            }
+            Assert.StartsWith("MUXOPT --no-pcr-on-video-pid --new-audio-pes " + flag + " ", File.ReadAllText(Path.Combine(outDir, "bluray.meta")));
+            Assert.Equal("h264\n0x1011", ProbeTs(disc, "stream=codec_name,id"));
+            Assert.Equal("aac\n0x1100", ProbeTs(disc, "stream=codec_name,id", "a:0"));
+            Assert.Equal(0, new FileInfo(disc).Length % 192); // BDAV packets carry a 4-byte time stamp
+        }
+
+        [Fact]
+        public void Jpeg2000FramesAreResizedToDci2k()
+        {
+            var c = Open(Clip("j.mov", "160x90", "25"), "toolStripMenuItem8");
+            string frames = Path.Combine(Render(c), "j");
+            var files = Directory.GetFiles(frames, "j_*.j2c").OrderBy(f => f).ToArray();
+            Assert.Equal(25, files.Length);
+            Assert.Equal("jpeg2000\n1920\n1080", Probe(files[0], "stream=codec_name,width,height"));
+        }
+
+        /// <summary>
+        /// doAtom's rules: the source rate gives the wrap rate (raw2bmx -f) and the encode rate,
+        /// 50 fps is halved, XDCAM tags 24 fps as 23.976; the pixel format and raster give the
+        /// essence flag; a source without audio is wrapped without a wave.
+        /// </summary>
+        [Theory]
+        [InlineData("toolStripMenuItem46", "1920x1080", "25", false, "25", " --vc3_1080p_1237 ", "dnxhd", "25/1")]
+        [InlineData("toolStripMenuItem46", "1920x1080", "24000/1001", false, "23976", " --vc3_1080p_1235 ", "dnxhd", "24000/1001")]
+        [InlineData("toolStripMenuItem46", "1920x1080", "50", false, "25", " --vc3_1080p_1237 ", "dnxhd", "25/1")]
+        [InlineData("toolStripMenuItem46", "1280x720", "30", true, "2997", " --vc3_720p_1252 ", "dnxhd", "30000/1001")]
+        [InlineData("toolStripMenuItem51", "1920x1080", "24", false, "23976", " --mpeg2lg ", "mpeg2video", "24000/1001")]
+        public void AtomRatesAndEssenceFollowTheSource(string item, string size, string rate, bool silent, string opRate, string essence, string codec, string wrapped)
+        {
+            var c = Open(Clip("r.mov", size, rate, silent), item);
+            Forms.Field<CheckBox>(c, "checkBox1").Checked = true; // Limit Frames
+            Forms.Field<TextBox>(c, "textBox1").Text = "5";
+            string outDir = Render(c);
+            Assert.Equal(opRate, Forms.Field<string>(c, "OPFrameRate"));
+            Assert.Equal(essence, Forms.Field<string>(c, "essence"));
+            string v = Path.Combine(outDir, "r_v1.mxf");
+            Assert.Equal(codec + "\n" + size.Replace('x', '\n') + "\n" + wrapped, Probe(v, "stream=codec_name,width,height,r_frame_rate"));
+            Assert.Equal(silent, !File.Exists(Path.Combine(outDir, "r_a1.mxf")));
+            if (essence.Contains("1235")) Assert.Equal("yuv422p10le", Probe(v, "stream=pix_fmt"));
+        }
+    }
+}
