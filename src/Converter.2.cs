@@ -101,7 +101,9 @@ namespace V6
                     {
                         return;
                     }
-                    ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[index].Selected = true;
+                    // Selecting loads the clip into the queue's player; Windows runs that on the UI
+                    // thread (the list's message), Mono on the calling one, so it goes through Invoke.
+                    Invoke(new MethodInvoker(() => ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[index].Selected = true));
                     cvOrigFile = ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[index].Text;
                     shortFileName = Path.GetFileNameWithoutExtension(cvOrigFile);
                     string renderName = renderDir + "\\" + shortFileName;
@@ -248,17 +250,15 @@ namespace V6
                         // doing uncompressed
                         if ((labelCodec.Text == @"PNG" || labelCodec.Text == @"DPX" || labelCodec.Text == @"TIFF"))
                         {
-                            // These text checks differ from the menu labels ("44k", "AAC", "MP3",
-                            // "Alac" against "44.1k", "aac", "mp3", "alac"). A selection that
-                            // matches none of them keeps the acodec and movie values left from an
-                            // earlier clip or session.
-                            if (labelAcodec.Text == @"44.1k 16-bit")
+                            // A selection that matches none of these keeps the acodec and movie
+                            // values left from an earlier clip or session.
+                            if (labelAcodec.Text == @"44k 16-bit")
                             {
                                 acodec = @" -acodec pcm_s16le -ar 44100";
                                 movie = ".wav";
                             }
 
-                            if (labelAcodec.Text == @"44.1k 24-bit")
+                            if (labelAcodec.Text == @"44k 24-bit")
                             {
                                 acodec = @" -acodec pcm_s24le -ar 44100";
                                 movie = ".wav";
@@ -285,25 +285,23 @@ namespace V6
                             {
                                 acodec = @" -acodec copy ";
                             }
-                            if (labelAcodec.Text == @"aac")
+                            if (labelAcodec.Text == @"AAC")
                             {
                                 acodec = @" -acodec aac ";
                                 movie = ".aac";
                             }
-                            if (labelAcodec.Text == @"mp3")
+                            if (labelAcodec.Text == @"MP3")
                             {
                                 acodec = " -acodec libmp3lame -qscale:a 2 ";
                                 movie = ".mp3";
                             }
-                            if (labelAcodec.Text == @"alac")
+                            if (labelAcodec.Text == @"Alac")
                             {
                                 acodec = " -acodec alac -strict experimental ";
                                 movie = ".m4a";
                             }
-                            // The output path opens a quote that is never closed, so the argument
-                            // ends with an unmatched quote mark.
                             argz = @"-threads 4 -i """ + cvOrigFile + @""" -vn " + acodec + @" -y """ +
-                                   renderDir + "\\" + "audio" + movie;
+                                   renderDir + "\\" + "audio" + movie + @"""";
                             exeFile = "i2mx32.exe";
                             try
                             {

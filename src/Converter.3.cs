@@ -1459,7 +1459,7 @@ namespace V6
                     //---------------------------------------------------------------------------------
                     //--new crop argz - NO WAV in container
 
-                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + orgNWE + "\" --clip  \"" + origName + "\" -y " + tc + " --tape " + projName + essence + " \"" + renderDir + "\\" + origName + ".dnx";
+                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + orgNWE + "\" --clip  \"" + origName + "\" -y " + tc + " --tape " + projName + essence + " \"" + renderDir + "\\" + origName + ".dnx\"";
                     try
                     { //--2020/5/19 for current exec args
                         System.IO.StreamWriter log = File.AppendText(logFileDir + "\\" + logFileName);

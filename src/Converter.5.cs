@@ -100,6 +100,9 @@ namespace V6
             MainQ mq = (MainQ)Application.OpenForms["MainQ"];
 
             AppDir = Path.GetFullPath(System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
+            // getArgz drops two characters (the drive, "C:") before handing AppDir to ffmpeg filters;
+            // a Unix path has no drive, so "/." takes its place.
+            if (AppDir.StartsWith("/")) AppDir = "/." + AppDir;
 
             // Work and log folders are the queue's own, so both windows write to the same place.
             tmpDirRoot = mq.tmpDirRoot ?? (AppDir + @"\Jalnetia\Convert");
@@ -144,6 +147,8 @@ namespace V6
             g = 255;
             b = 255;
 
+            // doProcess runs exeFile; the GIF palette pass uses it before anything else sets it.
+            exeFile = "i2mx32.exe";
             // No encoder yet: PID 0 would match the idle process in timerSeconds_Tick.
             PID = -1;
             lutName = "";

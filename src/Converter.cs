@@ -539,7 +539,7 @@ namespace V6
                     filterString = filterString + ",";
                 }
                 filterNum = filterNum + 1;
-                filterString = (filterString + "setdar=dar='" + labelAspect.Text + "/1'");
+                filterString = (filterString + "setdar=dar='" + aspect + "/1'");
             }
 
             if (labelScale.Text != "N/A")
@@ -1111,12 +1111,12 @@ namespace V6
                     {
                         // MP4 joins re-encode the audio to AAC and copy the video. Other
                         // containers copy both streams.
-                        argz = ("-threads " + threads + " -safe 0 -f concat -i " + tmpDirRoot + "\\spans.txt " + timecode + " -c:v copy -c:a aac -b:a 192k -ar 48000 -strict -2  -y \"" + renderDir + "\\" + (shortFileName) + "-" + cvOrigFile2 + movie + "\"");
+                        argz = ("-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + "\\spans.txt\" " + timecode + " -c:v copy -c:a aac -b:a 192k -ar 48000 -strict -2  -y \"" + renderDir + "\\" + (shortFileName) + "-" + cvOrigFile2 + movie + "\"");
 
                     }
                     else
                     {
-                        argz = ("-threads " + threads + " -safe 0 -f concat -i " + tmpDirRoot + "\\spans.txt " + timecode + " -c:v copy -c:a copy -strict -2  -y \"" + renderDir + "\\" + (shortFileName) + "-" + cvOrigFile2 + movie + "\"");
+                        argz = ("-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + "\\spans.txt\" " + timecode + " -c:v copy -c:a copy -strict -2  -y \"" + renderDir + "\\" + (shortFileName) + "-" + cvOrigFile2 + movie + "\"");
 
                     }
                 }
@@ -1141,7 +1141,7 @@ namespace V6
                 doProcess();
                 labelLog.Text = "|";
 
-                argz = ("-threads " + threads + " -i \"" + cvOrigFile + "\" -i " + tmpDirRoot + "\\palette.png -filter_complex fps=30,scale=" + textBoxWidth.Text + ":-1:flags=lanczos[x];[x][1:v]paletteuse -y \"" + renderDir + "\\" + (shortFileName) + ".gif\"");
+                argz = ("-threads " + threads + " -i \"" + cvOrigFile + "\" -i \"" + tmpDirRoot + "\\palette.png\" -filter_complex fps=30,scale=" + textBoxWidth.Text + ":-1:flags=lanczos[x];[x][1:v]paletteuse -y \"" + renderDir + "\\" + (shortFileName) + ".gif\"");
             }
 
             if (labelCodec.Text == "MPEG MXF")
@@ -1161,7 +1161,7 @@ namespace V6
 
                 // JPEG2000 hands input and output paths to a separate tool and returns. None of
                 // the encoder arguments built above are used.
-                argz = (" -i \"" + cvOrigFile + "\" -o \"" + renderDir + "\\" + shortFileName + " --resize");
+                argz = (" -i \"" + cvOrigFile + "\" -o \"" + renderDir + "\\" + shortFileName + "\" --resize");
 
                 exeFile = "opendcp_j2k.exe";
                 doProcess();

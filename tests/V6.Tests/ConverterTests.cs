@@ -1,0 +1,295 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace V6.Tests
+{
+    /// <summary>
+    /// The Converter as a user drives it: clips dropped on the queue, the Converter opened from
+    /// the queue's menu, choices made through its menu items, Render New Video, outputs read back
+    /// with ffprobe.
+    /// </summary>
+    public class ConverterTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "conv-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+
+        public ConverterTests()
+        {
+            Directory.CreateDirectory(dir);
+            // The Windows font folder and font registry stand-in (burn-in, subtitles).
+            if (!File.Exists("/Windows/Fonts/arial.ttf")) Run("winfonts", "");
+        }
+
+        MainQ queue;
+
+        // Closing the queue ends the program, and with it mpv; here the process goes on, so the
+        // queue's player is destroyed before its panel, as the process end would do.
+        public void Dispose()
+        {
+            if (queue != null && !queue.IsDisposed)
+            {
+                Forms.Field<System.Windows.Forms.Timer>(queue, "timerSeconds").Enabled = false;
+                var h = Forms.Field<IntPtr>(queue, "_mpvHandle");
+                if (h != IntPtr.Zero) Forms.Field<Delegate>(queue, "_mpvTerminateDestroy").DynamicInvoke(h);
+                typeof(MainQ).GetField("_mpvHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(queue, IntPtr.Zero);
+            }
+            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        static string Run(string exe, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string err = p.StandardError.ReadToEndAsync().Result;
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return o + err;
+        }
+
+        /// <summary>A 1 s 160x120 25 fps clip with a stereo sine track.</summary>
+        string Clip(string name, string extra = "")
+        {
+            string f = Path.Combine(dir, name);
+            Run("ffmpeg", "-v error -f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i sine=duration=1 -ac 2 " + extra + " -pix_fmt yuv420p -y \"" + f + "\"");
+            return f;
+        }
+
+        static string Probe(string file, string entries, string stream = "v:0") =>
+            Run("ffprobe", "-v error -select_streams " + stream + " -show_entries " + entries + " -of default=nw=1:nk=1 \"" + file + "\"").Trim();
+
+        /// <summary>Queue holding the clips, Converter opened from its menu, output folder set.</summary>
+        (MainQ, Converter) Open(params string[] clips)
+        {
+            var q = queue = Forms.OpenQueue();
+            Forms.Pump(() => Forms.Open("Splash") == null);
+            Forms.Call(q, "listView1_DragDrop", q.listView1, new DragEventArgs(new DataObject(DataFormats.FileDrop, clips), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Forms.Pump(() => q.labelNumFrames.Text != "0" && q.labelNumFrames.Text != "", 5000);
+            Forms.Click(q, "toolStripMenuItem5");
+            Assert.True(Forms.Pump(() => Forms.Open("Converter")?.Visible == true), "converter not open");
+            var c = (Converter)Forms.Open("Converter");
+            // The output folder comes from DirectoryView, as textBoxRootDir's click opens it.
+            Forms.OnModal("DirectoryView", f =>
+            {
+                Forms.Field<TextBox>(f, "textBoxPath").Text = dir;
+                Forms.Field<Button>(f, "buttonOK").PerformClick();
+            });
+            Forms.Call(c, "textBoxRootDir_Click", c, EventArgs.Empty);
+            Assert.Equal(dir, c.textBoxRootDir.Text);
+            Assert.Equal(dir, Forms.Field<string>(c, "rootDir"));
+            return (q, c);
+        }
+
+        /// <summary>Renders the queue and returns the folder the clips went to.</summary>
+        static string Render(Converter c)
+        {
+            // The worker reports back on the WinForms context, as in the program's message loop.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Forms.Call(c, "buttonConvert_Click", c, EventArgs.Empty);
+            var bw = Forms.Field<System.ComponentModel.BackgroundWorker>(c, "bwConvert");
+            Assert.True(Forms.Pump(() => !bw.IsBusy && Forms.Field<Label>(c, "labelLog").Text == "Done!", 60000),
+                "render did not finish: " + Forms.Field<Label>(c, "labelLog").Text + " | " + Forms.Field<string>(c, "argz") + " | " + string.Join(",", Directory.GetFileSystemEntries(c.textBoxRootDir.Text)));
+            return Forms.Field<string>(c, "renderDir").Replace('\\', '/');
+        }
+
+        static string Label(Converter c, string name) => Forms.Field<Label>(c, name).Text;
+
+        [Fact]
+        public void RendersTheQueueWithH264ProgressAndLog()
+        {
+            var (q, c) = Open(Clip("a.mov"), Clip("b.mov"));
+            Forms.Click(c, "highToolStripMenuItem");
+            Forms.Field<RadioButton>(c, "radioButton9").Checked = true; // MOV container
+            Assert.Equal("H.264", Label(c, "labelCodec"));
+            string outDir = Render(c);
+            foreach (string n in new[] { "a", "b" })
+            {
+                string o = Path.Combine(outDir, n + ".mov");
+                Assert.True(File.Exists(o), o);
+                Assert.Equal("h264\nHigh", Probe(o, "stream=codec_name,profile").Replace("\r", ""));
+            }
+            Assert.Equal("25", Forms.Field<string>(c, "thisFrame"));
+            Assert.EndsWith("G Free", Label(c, "labelSpace"));
+            string log = Path.Combine(Forms.Field<string>(c, "logFileDir"), Forms.Field<string>(c, "logFileName"));
+            Assert.Contains("frame=", File.ReadAllText(log));
+        }
+
+        /// <summary>A second render into the same folder asks before overwriting; No ends the batch.</summary>
+        [Theory]
+        [InlineData(true, true)]
+        [InlineData(false, false)]
+        public void OverwriteIsAskedUnlessPreferencesAllowIt(bool overwrite, bool rendered)
+        {
+            var (q, c) = Open(Clip("a.mov"));
+            Forms.Click(q, "preferencesToolStripMenuItem");
+            var prefs = (UIprefs)Forms.Open("UIPrefs");
+            prefs.checkBoxOverwrite.Checked = overwrite;
+            string o = Path.Combine(Render(c), "a.mp4");
+            File.WriteAllText(o, "old");
+            bool asked = false;
+            if (!overwrite) Forms.OnModal("MessageBox", f => { asked = true; f.DialogResult = DialogResult.No; });
+            Render(c);
+            Assert.Equal(!overwrite, asked);
+            Assert.Equal(rendered, new FileInfo(o).Length > 3);
+        }
+
+        /// <summary>getArgz joins the chosen filters in its fixed order into one quoted -vf.</summary>
+        [Fact]
+        public void FilterChainKeepsItsOrderAndQuoting()
+        {
+            var (q, c) = Open(Clip("a.mov"));
+            string luts = Directory.CreateDirectory(Forms.Field<string>(c, "AppDir").Replace('\\', '/') + "/Dali/Convert/LUTs").FullName;
+            File.WriteAllText(luts + "/t.cube", "LUT_3D_SIZE 2\n");
+            Forms.Field<Label>(c, "labelLUT").Text = "t.cube";
+            typeof(Converter).GetField("lutName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(c, luts + "/t.cube");
+            Forms.Click(c, "toolStripMenuItem19");            // aspect 2.35:1
+            Forms.Click(c, "scale720x480ToolStripMenuItem");
+            Forms.Field<CheckBox>(c, "checkBoxBurn").Checked = true;
+            Forms.Field<TextBox>(c, "textBoxBlur").Text = "-2.5";
+            Forms.Field<CheckBox>(c, "checkBox709").Checked = true;
+            Forms.Click(c, "toolStripMenuItem104");           // 2x speed
+            Forms.Call(c, "getArgz");
+            string argz = Forms.Field<string>(c, "argz");
+            Assert.Contains(" -vf \"lut3d=file='" + luts + "/t.cube',setdar=dar='2.35/1',scale=720:480," +
+                "drawtext=fontfile='/Windows/Fonts/arial.ttf':timecode='00\\:00\\:00\\:00':rate=25:x=(w-tw)/2:y=h-(2*lh):fontcolor=white:fontsize=24 ," +
+                "gblur=sigma=2.5,scale=in_range=full:out_range=mpeg,setpts=(1/2)*PTS\"", argz);
+            Assert.Contains(" -r 60 ", argz);
+            Assert.Contains(" -an ", argz);
+        }
+
+        /// <summary>An audio-only source rendered as Audio Only takes its extension from the audio choice,
+        /// and FPS Controlled speed without PTS audio drops the sound.</summary>
+        [Theory]
+        [InlineData("toolStripMenuItem96", ".mp3")]
+        [InlineData("toolStripMenuItem44", ".wav")]
+        public void AudioOnlySourcesTakeTheAudioExtension(string audioItem, string ext)
+        {
+            var (q, c) = Open(Clip("a.mov"));
+            Forms.Click(c, "audioOnlyToolStripMenuItem");
+            Forms.Click(c, audioItem);
+            q.labelNumFrames.Text = "0";                      // what the probe shows for a sound file
+            Forms.Call(c, "getArgz");
+            Assert.Equal(ext, Forms.Field<string>(c, "movie"));
+            Assert.Contains(" -vn ", Forms.Field<string>(c, "argz"));
+            Assert.Contains(" -an ", Forms.Field<string>(c, "argz"));
+        }
+
+        /// <summary>Each filter chosen through its menu reaches ffmpeg and shows in the output.</summary>
+        [Theory]
+        [InlineData("toolStripMenuItem19", "stream=display_aspect_ratio", "47:20")]         // aspect 2.35:1
+        [InlineData("scale720x480ToolStripMenuItem", "stream=width,height", "720\n480")]  // scale
+        [InlineData("toolStripMenuItem104", "format=duration", "0.5")]                     // 2x speed
+        [InlineData("checkBoxBurn", "stream=codec_name", "h264")]                          // burn-in timecode
+        public void FiltersChosenInTheMenusShowInTheOutput(string item, string entries, string expected)
+        {
+            var (q, c) = Open(Clip("a.mov"));
+            if (item.StartsWith("checkBox")) Forms.Field<CheckBox>(c, item).Checked = true;
+            else Forms.Click(c, item);
+            string o = Path.Combine(Render(c), "a.mp4");
+            string got = Probe(o, entries).Replace("\r", "");
+            if (entries == "format=duration") Assert.InRange(double.Parse(got, System.Globalization.CultureInfo.InvariantCulture), 0.4, 0.6);
+            else Assert.Equal(expected, got);
+        }
+
+        /// <summary>LUT and subtitles read their files from the application folder (paths made from AppDir).</summary>
+        [Fact]
+        public void LutAndSubtitlesReachFfmpeg()
+        {
+            var (q, c) = Open(Clip("a.mov"));
+            string appDir = Forms.Field<string>(c, "AppDir").Replace('\\', '/');
+            string luts = Directory.CreateDirectory(appDir + "/Dali/Convert/LUTs").FullName;
+            // An identity 2-point cube that zeroes blue, and a curve file as labelLUT/labelCurve leave them.
+            File.WriteAllText(luts + "/t.cube", "LUT_3D_SIZE 2\n0 0 0\n1 0 0\n0 1 0\n1 1 0\n0 0 0\n1 0 0\n0 1 0\n1 1 0\n");
+            Forms.Field<Label>(c, "labelLUT").Text = "t.cube";
+            typeof(Converter).GetField("lutName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(c, luts + "/t.cube");
+            File.WriteAllText(Path.Combine(dir, "a.srt"), "1\n00:00:00,000 --> 00:00:01,000\nHello\n");
+            typeof(Converter).GetField("SRTDir", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(c, dir);
+            typeof(Converter).GetField("srtOn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(c, 1);
+            string o = Path.Combine(Render(c), "a.mp4");
+            Assert.True(File.Exists(o), o);
+            // The LUT zeroes blue in the picture; the subtitle, burnt in after it, is white at the bottom.
+            string raw = Path.Combine(dir, "f.rgb");
+            Run("ffmpeg", "-v error -ss 0.5 -i \"" + o + "\" -frames:v 1 -f rawvideo -pix_fmt rgb24 -y \"" + raw + "\"");
+            byte[] px = File.ReadAllBytes(raw);
+            long topBlue = 0; int whiteBottom = 0;
+            for (int i = 0; i < px.Length; i += 3)
+            {
+                if (i < px.Length / 2) topBlue += px[i + 2];
+                else if (px[i] > 150 && px[i + 1] > 150 && px[i + 2] > 150) whiteBottom++;
+            }
+            Assert.InRange(topBlue / (px.Length / 6), 0, 20);
+            Assert.True(whiteBottom > 10, "no subtitle pixels");
+        }
+
+        /// <summary>The pipelines that need ffmpeg alone, each rendered from its menu choice.</summary>
+        [Theory]
+        [InlineData("2pass", "a.mp4", "stream=codec_name", "h264")]
+        [InlineData("gIFToolStripMenuItem", "a.gif", "stream=codec_name,width", "gif\n160")]
+        [InlineData("toolStripMenuItem34", "a/a00000025.png", "stream=codec_name", "png")]
+        [InlineData("audioOnlyToolStripMenuItem", "a.wav", "stream=codec_name,sample_rate", "pcm_s16le\n48000", "a:0")]
+        [InlineData("toolStripMenuItem85", "a-b.mov", "format=duration", "2")]
+        [InlineData("edl", "S0-a.mp4", "format=duration", "0.4")]
+        [InlineData("toolStripMenuItem76", "a_QSLS.mov", "stream=codec_name", "h264")]
+        public void CodecPipelinesWriteTheirOutputs(string item, string output, string entries, string expected, string stream = "v:0")
+        {
+            var (q, c) = Open(item == "toolStripMenuItem76" ? Clip("a.mov", "-map 0:v -map 0:v -map 0:v -map 0:v -map 0:v -map 1:a -map 1:a -map 1:a -map 1:a -map 1:a") : Clip("a.mov"), Clip("b.mov"));
+            if (item == "2pass") Forms.Field<CheckBox>(c, "checkBox2Pass").Checked = true;
+            else if (item == "edl")
+            {
+                // An imported S-EDL leaves start and end seconds in columns 1 and 2.
+                q.isEDL = 1;
+                q.listView1.Items[0].SubItems.Add("0.2");
+                q.listView1.Items[0].SubItems.Add("0.6");
+                q.listView1.Items[1].Remove();
+            }
+            else Forms.Click(c, item);
+            if (item == "audioOnlyToolStripMenuItem") Forms.Click(c, "toolStripMenuItem43"); // 48k 16-bit
+            string outDir = Render(c);
+            // Image sequences go to a folder per clip under the project folder.
+            string o = Path.Combine(item == "toolStripMenuItem34" ? Path.Combine(dir, Forms.Field<TextBox>(c, "textBoxPrefix").Text) : outDir, output);
+            Assert.True(File.Exists(o), o);
+            // The sequence's sound goes beside the frames, in the chosen audio codec (AAC).
+            if (item == "toolStripMenuItem34") Assert.Equal("aac", Probe(Path.Combine(Path.GetDirectoryName(o), "audio.aac"), "stream=codec_name", "a:0"));
+            string got = Probe(o, entries, stream).Replace("\r", "");
+            if (entries == "format=duration") Assert.InRange(double.Parse(got, System.Globalization.CultureInfo.InvariantCulture), double.Parse(expected, System.Globalization.CultureInfo.InvariantCulture) - 0.1, double.Parse(expected, System.Globalization.CultureInfo.InvariantCulture) + 0.1);
+            else Assert.Equal(expected, got);
+        }
+
+        [Fact]
+        public void PresetsSaveLoadAndDeleteButNeverDefault()
+        {
+            var (q, c) = Open(Clip("a.mov"));
+            Forms.Click(c, "toolStripMenuItem11");            // ProRes 4:2:2 LT
+            Forms.Click(c, "toolStripMenuItem19");            // aspect 2.35:1
+            Forms.Click(c, "scale1280x720ToolStripMenuItem");
+            Forms.Click(c, "toolStripMenuItem40");            // 44k 16-bit
+            Forms.Field<TextBox>(c, "textBoxBlur").Text = "-2.5";
+            Forms.Click(c, "savePresetToolStripMenuItem");
+            Assert.True(Forms.Field<Panel>(c, "panelPresets").Visible);
+            string name = "p" + Path.GetFileName(dir);
+            Forms.Field<TextBox>(c, "textBoxPreset").Text = name;
+            Forms.Call(c, "button7_Click", c, EventArgs.Empty);
+            string file = Path.Combine(Forms.Field<string>(c, "profileDir").Replace('\\', '/'), name);
+            Assert.True(File.Exists(file));
+
+            Forms.Click(c, "h264ToolStripMenuItem");
+            Forms.Click(c, "scaleNAToolStripMenuItem");
+            var menu = Forms.Field<ContextMenuStrip>(c, "mnuContext");
+            ToolStripItem it = null;
+            foreach (ToolStripItem i in menu.Items) if (i.Text == name) it = i;
+            Forms.Call(c, "mnuContext_ItemClicked", menu, new ToolStripItemClickedEventArgs(it));
+            Assert.Equal(new[] { "ProRes", "4:2:2 LT", "2.35:1", "1280x720", "44k 16-bit", "-2.5" },
+                new[] { Label(c, "labelCodec"), Label(c, "labelProfile"), Label(c, "labelAspect"), Label(c, "labelScale"), Label(c, "labelAcodec"), Forms.Field<TextBox>(c, "textBoxBlur").Text });
+
+            var combo = Forms.Field<ComboBox>(c, "comboBox1");
+            combo.SelectedItem = name;
+            Forms.Call(c, "button9_Click_1", c, EventArgs.Empty);
+            Assert.False(File.Exists(file));
+            combo.SelectedItem = "default";
+            Forms.Call(c, "button9_Click_1", c, EventArgs.Empty);
+            Assert.Contains("default", combo.Items.Cast<object>().Select(x => x.ToString()));
+        }
+    }
+}
