@@ -158,9 +158,9 @@ namespace V6
                     minutes = resultS / 60;
                     if (hours > 0)
                     {
-                        // When a full hour is present, one hour of minutes is taken off here. For
-                        // 3715.5 s, minutes is 61.925 - 60 = 1.925.
-                        minutes = resultS / 60 - 60;
+                        // The whole hours' minutes are taken off here. For 3715.5 s, minutes is
+                        // 61.925 - 60 = 1.925; for 11000 s, 183.33 - 180 = 3.33.
+                        minutes = resultS / 60 - 60 * System.Math.Floor(hours);
                     }
                     // This also covers resultS between 59 and 60, where minutes stays below 1 and
                     // floors to 0.
@@ -179,8 +179,6 @@ namespace V6
                 minutes = System.Math.Floor(minutes);
                 seconds = System.Math.Floor(seconds);
                 double frames = System.Math.Floor(framesD);
-                // Spans of two hours or more still carry an extra hour in minutes. For example,
-                // 7300 s gives 121.67 - 60 = 61.67, floored to 61, then 1, shown as "02:01:40:00".
                 if (minutes > 59) { minutes = minutes - 60; }
                 {
                     // Abs keeps a negative span (out mark before in mark) from printing minus
@@ -655,7 +653,6 @@ namespace V6
             labelFileName.Text = name1[0];
             origFile = name1[0];
             buttonPlayPause.Text = "4";
-            labelFileName.Text = openFileDialog1.FileName;
             loadFile();
         }
 

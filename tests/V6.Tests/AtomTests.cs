@@ -25,7 +25,7 @@ namespace V6.Tests
 
         public void Dispose()
         {
-            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close();
+            Forms.CloseAll();
             try { Directory.Delete(dir, true); } catch { }
         }
 

@@ -25,18 +25,9 @@ namespace V6.Tests
 
         MainQ queue;
 
-        // Closing the queue ends the program, and with it mpv; here the process goes on, so the
-        // queue's player is destroyed before its panel, as the process end would do.
         public void Dispose()
         {
-            if (queue != null && !queue.IsDisposed)
-            {
-                Forms.Field<System.Windows.Forms.Timer>(queue, "timerSeconds").Enabled = false;
-                var h = Forms.Field<IntPtr>(queue, "_mpvHandle");
-                if (h != IntPtr.Zero) Forms.Field<Delegate>(queue, "_mpvTerminateDestroy").DynamicInvoke(h);
-                typeof(MainQ).GetField("_mpvHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(queue, IntPtr.Zero);
-            }
-            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close();
+            Forms.CloseAll();
             try { Directory.Delete(dir, true); } catch { }
         }
 

@@ -16,9 +16,31 @@ namespace V6.Tests
     /// </summary>
     static class Forms
     {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        /// <summary>
+        /// Closes every window. Closing the queue ends the program, and with it mpv; here the
+        /// process goes on, so each window's timers stop and its player is destroyed first.
+        /// </summary>
+        public static void CloseAll()
+        {
+            foreach (Form f in new ArrayList(Application.OpenForms))
+            {
+                foreach (FieldInfo field in f.GetType().GetFields(Any))
+                    if (field.GetValue(f) is System.Windows.Forms.Timer timer) timer.Enabled = false;
+                FieldInfo handle = f.GetType().GetField("_mpvHandle", Any);
+                if (handle != null && (IntPtr)handle.GetValue(f) != IntPtr.Zero)
+                {
+                    Field<Delegate>(f, "_mpvTerminateDestroy").DynamicInvoke(handle.GetValue(f));
+                    handle.SetValue(f, IntPtr.Zero);
+                }
+            }
+            foreach (Form f in new ArrayList(Application.OpenForms)) f.Close();
+        }
+
         public static MainQ OpenQueue()
         {
-            foreach (Form f in new ArrayList(Application.OpenForms)) f.Close();
+            CloseAll();
             var q = new MainQ();
             q.Show();
             Pump(() => q.Visible);
@@ -37,15 +59,14 @@ namespace V6.Tests
             return until();
         }
 
-        public static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        public static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
 
         public static void Click(object form, string item) => Field<ToolStripMenuItem>(form, item).PerformClick();
 
         public static Form Open(string name) => Application.OpenForms[name];
 
         public static object Call(object form, string method, params object[] args) =>
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+            form.GetType().GetMethod(method, Any).Invoke(form, args);
 
         /// <summary>
         /// Runs act once on the next window whose type name contains kind (a MessageBox, a dialog

@@ -27,23 +27,7 @@ namespace V6.Tests
 
         MainQ Open() => queue = Forms.OpenQueue();
 
-        /// <summary>
-        /// Stops the queue's player and its timers before its window goes, as the end of the process
-        /// does for the program: a player left drawing into a destroyed window takes the test host
-        /// down, and the timers (the form does not dispose its components) would go on loading clips.
-        /// </summary>
-        public void Dispose()
-        {
-            if (queue == null || queue.IsDisposed) return;
-            Forms.Field<System.Windows.Forms.Timer>(queue, "timerWait").Enabled = false;
-            Forms.Field<System.Windows.Forms.Timer>(queue, "timerSeconds").Enabled = false;
-            if ((IntPtr)typeof(MainQ).GetField("_mpvHandle", Any).GetValue(queue) != IntPtr.Zero)
-            {
-                Forms.Call(queue, "DoMpvCommand", new object[] { new[] { "stop" } });
-                Forms.Pump(() => false, 300);
-            }
-            queue.Close();
-        }
+        public void Dispose() => Forms.CloseAll();
 
         static readonly string Clips = MakeClips();
 

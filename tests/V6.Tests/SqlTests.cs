@@ -92,7 +92,7 @@ namespace V6.Tests
                 }
             }
             q.sql.connect.Close();
-            q.Close();
+            Forms.CloseAll();
         }
     }
 }

@@ -17,7 +17,7 @@ namespace V6.Tests
 
             Forms.Click(q, "toolStripMenuItem4");
             Assert.True(Forms.Pump(() => Forms.Open("formPlayer")?.Visible == true), "player not open");
-            q.Close();
+            Forms.CloseAll();
         }
     }
 }
