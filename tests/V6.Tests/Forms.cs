@@ -35,7 +35,8 @@ namespace V6.Tests
                     handle.SetValue(f, IntPtr.Zero);
                 }
             }
-            foreach (Form f in new ArrayList(Application.OpenForms)) f.Close();
+            // The windows the program keeps for reuse only hide on Close.
+            foreach (Form f in new ArrayList(Application.OpenForms)) { f.Close(); f.Dispose(); }
         }
 
         public static MainQ OpenQueue()
