@@ -29,26 +29,17 @@ namespace V6.Tests
             try { Directory.Delete(dir, true); } catch { }
         }
 
-        static string Run(string exe, string args)
-        {
-            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            string err = p.StandardError.ReadToEndAsync().Result;
-            string o = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return o + err;
-        }
-
         /// <summary>A 1 s test clip; audio is a stereo sine unless silent.</summary>
         string Clip(string name, string size, string rate, bool silent = false, string codec = "-c:v libx264 -pix_fmt yuv420p")
         {
             string f = Path.Combine(dir, name);
-            Run("ffmpeg", "-v error -f lavfi -i testsrc=size=" + size + ":rate=" + rate + ":duration=1" +
+            Forms.Run("ffmpeg", "-v error -f lavfi -i testsrc=size=" + size + ":rate=" + rate + ":duration=1" +
                 (silent ? "" : " -f lavfi -i sine=duration=1 -ac 2 -ar 48000") + " " + codec + " -y \"" + f + "\"");
             return f;
         }
 
         static string Probe(string file, string entries, string stream = "v:0") =>
-            Run("ffprobe", "-v error -select_streams " + stream + " -show_entries " + entries + " -of default=nw=1:nk=1 \"" + file + "\"").Trim().Replace("\r", "");
+            Forms.Run("ffprobe", "-v error -select_streams " + stream + " -show_entries " + entries + " -of default=nw=1:nk=1 \"" + file + "\"").Trim().Replace("\r", "");
 
         /// <summary>A transport stream lists each stream under its program too; each value is kept once.</summary>
         static string ProbeTs(string file, string entries, string stream = "v:0") =>

@@ -20,7 +20,7 @@ namespace V6.Tests
         {
             Directory.CreateDirectory(dir);
             // The Windows font folder and font registry stand-in (burn-in, subtitles).
-            if (!File.Exists("/Windows/Fonts/arial.ttf")) Run("winfonts", "");
+            if (!File.Exists("/Windows/Fonts/arial.ttf")) Forms.Run("winfonts", "");
         }
 
         MainQ queue;
@@ -31,25 +31,16 @@ namespace V6.Tests
             try { Directory.Delete(dir, true); } catch { }
         }
 
-        static string Run(string exe, string args)
-        {
-            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            string err = p.StandardError.ReadToEndAsync().Result;
-            string o = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return o + err;
-        }
-
         /// <summary>A 1 s 160x120 25 fps clip with a stereo sine track.</summary>
         string Clip(string name, string extra = "")
         {
             string f = Path.Combine(dir, name);
-            Run("ffmpeg", "-v error -f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i sine=duration=1 -ac 2 " + extra + " -pix_fmt yuv420p -y \"" + f + "\"");
+            Forms.Run("ffmpeg", "-v error -f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i sine=duration=1 -ac 2 " + extra + " -pix_fmt yuv420p -y \"" + f + "\"");
             return f;
         }
 
         static string Probe(string file, string entries, string stream = "v:0") =>
-            Run("ffprobe", "-v error -select_streams " + stream + " -show_entries " + entries + " -of default=nw=1:nk=1 \"" + file + "\"").Trim();
+            Forms.Run("ffprobe", "-v error -select_streams " + stream + " -show_entries " + entries + " -of default=nw=1:nk=1 \"" + file + "\"").Trim();
 
         /// <summary>Queue holding the clips, Converter opened from its menu, output folder set.</summary>
         (MainQ, Converter) Open(params string[] clips)
@@ -202,7 +193,7 @@ namespace V6.Tests
             Assert.True(File.Exists(o), o);
             // The LUT zeroes blue in the picture; the subtitle, burnt in after it, is white at the bottom.
             string raw = Path.Combine(dir, "f.rgb");
-            Run("ffmpeg", "-v error -ss 0.5 -i \"" + o + "\" -frames:v 1 -f rawvideo -pix_fmt rgb24 -y \"" + raw + "\"");
+            Forms.Run("ffmpeg", "-v error -ss 0.5 -i \"" + o + "\" -frames:v 1 -f rawvideo -pix_fmt rgb24 -y \"" + raw + "\"");
             byte[] px = File.ReadAllBytes(raw);
             long topBlue = 0; int whiteBottom = 0;
             for (int i = 0; i < px.Length; i += 3)

@@ -64,6 +64,16 @@ namespace V6.Tests
 
         public static void Click(object form, string item) => Field<ToolStripMenuItem>(form, item).PerformClick();
 
+        /// <summary>Runs a program to its end and returns what it printed, output then errors.</summary>
+        public static string Run(string exe, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string err = p.StandardError.ReadToEndAsync().Result;
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return o + err;
+        }
+
         public static Form Open(string name) => Application.OpenForms[name];
 
         public static object Call(object form, string method, params object[] args) =>
