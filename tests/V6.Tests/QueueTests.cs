@@ -292,6 +292,10 @@ namespace V6.Tests
             Forms.Field<Button>(q, "buttonPrev").PerformClick();
             Assert.Equal("320x180", q.labelRez1.Text);
             Assert.Equal(Color.DarkOrange, q.listView1.Items[0].ForeColor);
+            // Prev at the first clip changes nothing, and Next goes on from the clip Prev chose.
+            Forms.Field<Button>(q, "buttonPrev").PerformClick();
+            Forms.Field<Button>(q, "buttonNext").PerformClick();
+            Assert.Equal("160x90", q.labelRez1.Text);
         }
 
         [Theory]
