@@ -34,7 +34,7 @@ namespace V6
                     };
             startInfo.Start();
             PID = startInfo.Id;
-            labelPID.Text = @"" + PID + "";
+            onUIThread(() => labelPID.Text = @"" + PID + "");
             error = startInfo.StandardError.ReadToEnd();
             startInfo.WaitForExit();
             startInfo.Close();
@@ -57,17 +57,17 @@ namespace V6
             setRootDir();
             try
             {
-                labelCurrFPS.Text = @"" + ((MainQ)Application.OpenForms["MainQ"]).fps + "";
-                trackBarFPS.Value = (int)(Math.Round(((MainQ)Application.OpenForms["MainQ"]).frmrt));
-                trackBarFPS.Maximum = (trackBarFPS.Value * 2);
+                onUIThread(() => labelCurrFPS.Text = @"" + ((MainQ)Application.OpenForms["MainQ"]).fps + "");
+                onUIThread(() => trackBarFPS.Value = (int)(Math.Round(((MainQ)Application.OpenForms["MainQ"]).frmrt)));
+                onUIThread(() => trackBarFPS.Maximum = (trackBarFPS.Value * 2));
             }
             catch
             {
             }
             if (labelScale.Text == @"N/A")
             {
-                textBoxWidth.Text = ((MainQ)Application.OpenForms["MainQ"]).customWid;
-                textBoxHeight.Text = ((MainQ)Application.OpenForms["MainQ"]).customHei;
+                onUIThread(() => textBoxWidth.Text = ((MainQ)Application.OpenForms["MainQ"]).customWid);
+                onUIThread(() => textBoxHeight.Text = ((MainQ)Application.OpenForms["MainQ"]).customHei);
             }
 
             // These are constructed to make them sortable
@@ -92,8 +92,8 @@ namespace V6
                     Point pt = new Point();
                     pt.X = 0;
                     pt.Y = ((MainQ)Application.OpenForms["MainQ"]).listView1.Location.Y-17;
-                    ((MainQ) Application.OpenForms["MainQ"]).listView1.Focus(); //kicks visible highlight off Cancel
-                    ((MainQ) Application.OpenForms["MainQ"]).listView1.SelectedIndices.Clear();
+                    onUIThread(() => ((MainQ) Application.OpenForms["MainQ"]).listView1.Focus()); //kicks visible highlight off Cancel
+                    onUIThread(() => ((MainQ) Application.OpenForms["MainQ"]).listView1.SelectedIndices.Clear());
                     // An empty queue returns before the indexer below is read. The index check by
                     // itself would not stop a read past the end if rows were removed while the
                     // loop runs.
@@ -108,9 +108,9 @@ namespace V6
                     shortFileName = Path.GetFileNameWithoutExtension(cvOrigFile);
                     string renderName = renderDir + "\\" + shortFileName;
 
-                    labelCurrFile.Text = Path.GetFileName(cvOrigFile);
+                    onUIThread(() => labelCurrFile.Text = Path.GetFileName(cvOrigFile));
                     doSQL();
-                    labelCurrFPS.Text = @"" + ((MainQ) Application.OpenForms["MainQ"]).fps + "";
+                    onUIThread(() => labelCurrFPS.Text = @"" + ((MainQ) Application.OpenForms["MainQ"]).fps + "");
 
                     // Only these four extensions count as an existing render. An output of any
                     // other container is overwritten without asking.
@@ -180,7 +180,7 @@ namespace V6
                                 startInfo.PriorityClass = ProcessPriorityClass.BelowNormal;
                             }
                             PID = startInfo.Id;
-                            labelPID.Text = @"" + PID + "";
+                            onUIThread(() => labelPID.Text = @"" + PID + "");
                             // Waiting here keeps the clips strictly one after another. The worker
                             // thread blocks until the encoder exits.
                             startInfo.WaitForExit();
@@ -207,7 +207,7 @@ namespace V6
                     // is deleted.
                     if (labelCodec.Text == @"MPEG MXF")
                     {
-                        labelLog.Text = @"wrapping video essence";
+                        onUIThread(() => labelLog.Text = @"wrapping video essence");
                         argz = @"-o  """ + renderDir + "\\" + shortFileName + ".mxf" + @""" -t op1a  """ + renderDir +
                                @"\tmp.mxf""";
                         var startInfo = new Process
@@ -319,7 +319,7 @@ namespace V6
                     // it up by 17. startConvert and RunWorkerCompleted put it back to zero.
                     pt.X = 0;
                     pt.Y = ((MainQ)Application.OpenForms["MainQ"]).listView1.Location.Y-18;
-                    ((MainQ) Application.OpenForms["MainQ"]).listView1.Location = pt;
+                    onUIThread(() => ((MainQ) Application.OpenForms["MainQ"]).listView1.Location = pt);
                     index++;
                     if (labelCodec.Text == @"Clip Welder")
                     {
@@ -387,7 +387,7 @@ namespace V6
                         frame = "Frame " + s2Array[1];
                         // ?? binds more loosely than +, and a concatenated string is never null,
                         // so the "" fallback never takes effect.
-                        labelLog.Text = frame + @" " + procnum ?? "";
+                        onUIThread(() => labelLog.Text = frame + @" " + procnum ?? "");
                         double thisOne;
                         thisOne = double.Parse(thisFrame, CultureInfo.InvariantCulture);
                         // This maps progress onto an 80-pixel splitter. For example, frame 262 of
@@ -400,7 +400,7 @@ namespace V6
                         // 10.44 s for the preview.
                         double thisTime = ((thisOne - 1)/
                                            ((MainQ) Application.OpenForms["MainQ"]).frmrt);
-                        splitContainer1.SplitterDistance = (int) d2;
+                        onUIThread(() => splitContainer1.SplitterDistance = (int) d2);
                         // This overwrites the shared argz field from the reader thread while the
                         // main encode is still running. en-US formatting keeps the seek time using
                         // a dot as the decimal mark.
@@ -442,8 +442,8 @@ namespace V6
                         {
                             // render.jpg is loaded from disk every time. If the load fails because
                             // the file is still being written, the old thumbnail stays.
-                            pictureBoxThumb.Load(@"" + tmpDirRoot + "\\" + @"render.jpg");
-                            pictureBoxThumb.Invalidate();
+                            onUIThread(() => pictureBoxThumb.Load(@"" + tmpDirRoot + "\\" + @"render.jpg"));
+                            onUIThread(() => pictureBoxThumb.Invalidate());
                         }
 #pragma warning disable 168
                         catch (Exception qw1)
@@ -532,12 +532,12 @@ namespace V6
             if (checkBoxSubDir.Checked && textBoxPrefix.Text == "")
             {
                 renderDir = rootDir + "\\" + sessionID;
-                textBoxPrefix.Text = sessionID;
+                onUIThread(() => textBoxPrefix.Text = sessionID);
             }
             if (checkBoxSubDir.Checked && textBoxPrefix.Text == "<project name>")
             {
                 renderDir = rootDir + "\\" + sessionID;
-                textBoxPrefix.Text = sessionID;
+                onUIThread(() => textBoxPrefix.Text = sessionID);
             }
             shortFileName = Path.GetFileNameWithoutExtension(cvOrigFile);
             // Two additional layers for image sequences

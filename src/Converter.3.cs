@@ -976,7 +976,7 @@ namespace V6
                 p.Start();
                 // The PID is stored so the kill label can end the running tool.
                 PID = p.Id;
-                this.labelPID.Text = PID.ToString();
+                onUIThread(() => this.labelPID.Text = PID.ToString());
                 p.BeginErrorReadLine();
                 // Any value other than 1 returns immediately and leaves the tool running in the
                 // background.
@@ -1361,7 +1361,7 @@ namespace V6
 
                 // labelLog is set to "done..." right after doProcess returns.
                 doProcess();
-                labelLog.Text = "done...";
+                onUIThread(() => labelLog.Text = "done...");
             }
             //---------------------------------------------------------------------------------
             //---NOT ProRes Passthrough
@@ -1386,7 +1386,7 @@ namespace V6
 
                 // process things
                 doOPProcess("i2mx32.exe", 1);
-                labelLog.Text = "Creating wav file...";
+                onUIThread(() => labelLog.Text = "Creating wav file...");
                 //---------------------------------------------------------------------------------
                 //--Create ffmpeg argz for essence
                 //---------------------------------------------------------------------------------
@@ -1450,7 +1450,7 @@ namespace V6
                 {
                     projName = origName;
                 }
-                labelLog.Text = "wrapping video essence";
+                onUIThread(() => labelLog.Text = "wrapping video essence");
 
                 // Audio is wrapped only if stage one actually produced the .wav file. When it is
                 // missing, video is wrapped alone.
@@ -1529,7 +1529,7 @@ namespace V6
                 File.Delete(renderDir + "\\" + origName + ".wav");
             }
 
-            labelLog.Text = "done...";
+            onUIThread(() => labelLog.Text = "done...");
         }
 
         //-------------------------------------------------------------------------------

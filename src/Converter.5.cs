@@ -320,5 +320,19 @@ namespace V6
                 return inLutDir;
             }
         }
+
+        /// <summary>
+        /// Runs a write to the window's controls on the window's thread. The render worker and the
+        /// encoder's stderr reader write labels directly, which Windows tolerates with
+        /// CheckForIllegalCrossThreadCalls off; Mono's controls are not safe to share between
+        /// threads (a label repainted while the worker changed it freed its region twice), so the
+        /// write waits its turn there. An exception comes back to the writer, as before.
+        /// </summary>
+        private void onUIThread(MethodInvoker write)
+        {
+            Exception failed = null;
+            Invoke(new MethodInvoker(() => { try { write(); } catch (Exception ex) { failed = ex; } }));
+            if (failed != null) throw failed;
+        }
     }
 }

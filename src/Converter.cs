@@ -90,7 +90,7 @@ namespace V6
                 if ((labelFactor.Text == "FPS Controlled") && (checkBoxPTSAudio.Checked == false))
                 {
                     acodec = (" -an ");
-                    labelMOS.Visible = true;
+                    onUIThread(() => labelMOS.Visible = true);
                 }
             }
 
@@ -196,13 +196,13 @@ namespace V6
                         // goes to .mp4. Every other profile goes to .mov with the hvc1 tag.
                         if (labelProfile.Text == "HEVC")
                         {
-                            radioButton10.Checked = true;
+                            onUIThread(() => radioButton10.Checked = true);
                             movie = (".mp4");
                         }
                         else
                         {
                             movie = (".mov");
-                            radioButton9.Checked = true;
+                            onUIThread(() => radioButton9.Checked = true);
                             newerProfile = " -tag:v hvc1 ";
                         }
                         if (radioButton5.Checked == true)
@@ -830,7 +830,7 @@ namespace V6
                 // UseMnemonic is off so the '&' in the colour string shows literally and is not
                 // taken as an access-key marker.
                 labelHex.UseMnemonic = false;
-                labelHex.Text = ("&H" + opacityHex + b1 + g1 + r1);
+                onUIThread(() => labelHex.Text = ("&H" + opacityHex + b1 + g1 + r1));
                 string subHex = labelHex.Text; // &H is BGR hex value + OO - opacity
                 Xpose = Regex.Replace(AppDir, @"\\", "/"); // reverse them
                 Xpose = Xpose.Remove(0, 2); // remove drive letter and :
@@ -861,7 +861,7 @@ namespace V6
                 filterNum = filterNum + 1;
                 filterString = filterString + "subtitles=" + Xpose + "/Dali/Trimmer/SRT/" + Path.GetFileNameWithoutExtension(cvOrigFile) + ".srt:force_style='PrimaryColour=" + subHex + orig + ",Fontsize=" + fontSize + ",FontName=" + fontName + "':fontsdir=/Windows/Fonts";
 
-                labelLog.Text = "Loading Fonts";
+                onUIThread(() => labelLog.Text = "Loading Fonts");
             }
 
 
@@ -1135,11 +1135,11 @@ namespace V6
                 }
 
                 argz = ("-threads " + threads + " -i \"" + cvOrigFile + "\" -vf fps=30,scale=1000:-1:flags=lanczos,palettegen -y \"" + tmpDirRoot + "\\palette.png\"");
-                labelLog.Text = "Generating GIF Palette";
+                onUIThread(() => labelLog.Text = "Generating GIF Palette");
                 // doProcess runs the palette pass here, so the palette file exists before the
                 // second command is built.
                 doProcess();
-                labelLog.Text = "|";
+                onUIThread(() => labelLog.Text = "|");
 
                 argz = ("-threads " + threads + " -i \"" + cvOrigFile + "\" -i \"" + tmpDirRoot + "\\palette.png\" -filter_complex fps=30,scale=" + textBoxWidth.Text + ":-1:flags=lanczos[x];[x][1:v]paletteuse -y \"" + renderDir + "\\" + (shortFileName) + ".gif\"");
             }
@@ -1177,7 +1177,7 @@ namespace V6
 
             if ((labelCodec.Text == "H.264") && (checkBox2Pass.Checked == true))
             {
-                labelConvertStatus.Text = "<< PASS 1 >>";
+                onUIThread(() => labelConvertStatus.Text = "<< PASS 1 >>");
 
                 // The first pass writes a null output, so only the pass log from it is used. The
                 // second pass reads that log to encode at 50M with the veryslow preset.
@@ -1214,7 +1214,7 @@ namespace V6
                     }
 
                     PID = p5.Id;
-                    labelPID.Text = PID.ToString();
+                    onUIThread(() => labelPID.Text = PID.ToString());
 
                     // The method blocks here until pass 1 finishes, so pass 2 never starts before
                     // the pass log is complete.
@@ -1231,7 +1231,7 @@ namespace V6
 
                 argz = ("-threads " + threads + " -i \"" + cvOrigFile + "\"" + fRate + timecode + metaData + filterString + " -c:v libx264 -b:v 50M -preset:v veryslow " + pix_fmt + audioMap + acodec + " -pass 2 -y " + vframes + "\"" + renderDir + "\\" + shortFileName + movie + "\"");
 
-                labelConvertStatus.Text = "<< PASS 2 >>";
+                onUIThread(() => labelConvertStatus.Text = "<< PASS 2 >>");
             }
 
             if ((labelCodec.Text == "H.265") && (checkBox2Pass.Checked == true))
@@ -1306,8 +1306,8 @@ namespace V6
                     {
                         // An EDL has to be rendered into segments before the welder can join them.
                         // The method stops here and does not build an argument string.
-                        labelWarning.Text = "Please render SEDL to video before welding!";
-                        panelWarning.Visible = true;
+                        onUIThread(() => labelWarning.Text = "Please render SEDL to video before welding!");
+                        onUIThread(() => panelWarning.Visible = true);
                         return;
                     }
                 }

@@ -68,10 +68,10 @@ namespace V6.Tests
         public static string Run(string exe, string args)
         {
             var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            string err = p.StandardError.ReadToEndAsync().Result;
+            var err = p.StandardError.ReadToEndAsync();
             string o = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
-            return o + err;
+            return o + err.Result;
         }
 
         public static Form Open(string name) => Application.OpenForms[name];
