@@ -364,7 +364,7 @@ namespace V6
                 dbx.Start();
 
                 PID = dbx.Id;
-                labelPID.Text = PID.ToString();
+                Invoke(new MethodInvoker(() => labelPID.Text = PID.ToString()));
 
                 error = dbx.StandardError.ReadToEnd();
 
@@ -390,7 +390,8 @@ namespace V6
         {
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            labelReady.Visible = false;
+            // Mono's controls are not safe to touch from this thread, so the writes go through Invoke.
+            Invoke(new MethodInvoker(() => labelReady.Visible = false));
 
             try
             {
@@ -406,7 +407,7 @@ namespace V6
                 dbx.Start();
 
                 PID = dbx.Id;
-                labelPID.Text = PID.ToString();
+                Invoke(new MethodInvoker(() => labelPID.Text = PID.ToString()));
 
                 error = dbx.StandardError.ReadToEnd();
             }
