@@ -102,8 +102,8 @@ namespace V6
                         return;
                     }
                     // Selecting loads the clip into the queue's player; Windows runs that on the UI
-                    // thread (the list's message), Mono on the calling one, so it goes through Invoke.
-                    Invoke(new MethodInvoker(() => ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[index].Selected = true));
+                    // thread (the list's message), Mono on the calling one, so it goes there too.
+                    onUIThread(() => ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[index].Selected = true);
                     cvOrigFile = ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[index].Text;
                     shortFileName = Path.GetFileNameWithoutExtension(cvOrigFile);
                     string renderName = renderDir + "\\" + shortFileName;
