@@ -432,8 +432,6 @@ namespace V6
         private void toolStripMenuItem3_Click(object sender, EventArgs e)   // Load playlist
         {
             if (checkBoxLock.Checked) { labelTitle.Focus(); return; }
-            // A playlist replaces an imported S-EDL, whose three-column layout listView1_Resize would still size.
-            isEDL = 0;
             int x = 0;
             openFiles.Filter           = "Playlist files |*.play;";
             openFiles.Multiselect      = false;
@@ -443,6 +441,8 @@ namespace V6
                 listView1.BackgroundImage       = null;
                 string playlistFile             = openFiles.FileName;
                 listView1.Clear();
+                // A playlist replaces an imported S-EDL, whose three-column layout listView1_Resize would still size.
+                isEDL = 0;
                 listView1.Columns.Add("Media Pool", -2);
                 int lineNum = 0;
                 string line;

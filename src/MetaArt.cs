@@ -364,7 +364,7 @@ namespace V6
                 dbx.Start();
 
                 PID = dbx.Id;
-                Invoke(new MethodInvoker(() => labelPID.Text = PID.ToString()));
+                labelPID.Text = PID.ToString();
 
                 error = dbx.StandardError.ReadToEnd();
 

@@ -53,7 +53,7 @@ namespace V6
         /// <summary>
         /// The chosen folder becomes the queue window's log folder, which it saves on close.
         /// </summary>
-        private void textBoxLogDir_Click(object sender, EventArgs e)
+        private void textBoxLogDir_MouseUp(object sender, MouseEventArgs e)
         {
             folderBrowserDialog1.SelectedPath = textBoxLogDir.Text;
             if (folderBrowserDialog1.ShowDialog() != DialogResult.OK) return;
@@ -124,7 +124,7 @@ namespace V6
             this.textBoxLogDir.ReadOnly = true;
             this.textBoxLogDir.Size = new Size(320, 20);
             // MouseUp, not Click: Mono's TextBox raises no Click for a mouse click.
-            this.textBoxLogDir.MouseUp += new MouseEventHandler(this.textBoxLogDir_Click);
+            this.textBoxLogDir.MouseUp += new MouseEventHandler(this.textBoxLogDir_MouseUp);
             // 
             // UIprefs
             // 

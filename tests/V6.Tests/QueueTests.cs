@@ -330,7 +330,7 @@ namespace V6.Tests
             prefs.checkBoxSRT.Checked = true;
             prefs.textBoxCopyright.Text = "(c) Queue Test";
             AnswerDialog(logDir);
-            Forms.Call(prefs, "textBoxLogDir_Click", prefs.textBoxLogDir, EventArgs.Empty);
+            Forms.Call(prefs, "textBoxLogDir_MouseUp", prefs.textBoxLogDir, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.Equal(logDir, prefs.textBoxLogDir.Text);
             Assert.Equal(logDir, q.logFileDir);
             q.Location = new Point(40, 30);
