@@ -104,6 +104,7 @@ namespace V6
                     // Selecting loads the clip into the queue's player; Windows runs that on the UI
                     // thread (the list's message), Mono on the calling one, so it goes there too.
                     onUIThread(() => ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[index].Selected = true);
+                    onUIThread(() => labelI.Visible = ((MainQ) Application.OpenForms["MainQ"]).labelI.Visible);
                     cvOrigFile = ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[index].Text;
                     shortFileName = Path.GetFileNameWithoutExtension(cvOrigFile);
                     string renderName = renderDir + "\\" + shortFileName;
@@ -117,10 +118,8 @@ namespace V6
                     if (File.Exists(renderName + @".mov") || File.Exists(renderName + @".mxf") ||
                         File.Exists(renderName + @".AVI") || File.Exists(renderName + @".mp4"))
                     {
-                        // This needs the UIPrefs form to be open. If it is not, the cast gives
-                        // null, the exception ends the whole batch, and the empty catch at the
-                        // bottom hides it.
-                        if (((UIprefs) Application.OpenForms["UIPrefs"]).checkBoxOverwrite.Checked == false)
+                        // The queue window keeps the preferences, shown or not.
+                        if (((MainQ) Application.OpenForms["MainQ"]).prefs.checkBoxOverwrite.Checked == false)
                         {
                             if (MessageBox.Show(@"File exists in target directory - overwrite?", @"Confirm Overwrite",
                                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -442,7 +441,7 @@ namespace V6
                         {
                             // render.jpg is loaded from disk every time. If the load fails because
                             // the file is still being written, the old thumbnail stays.
-                            onUIThread(() => pictureBoxThumb.Load(@"" + tmpDirRoot + "\\" + @"render.jpg"));
+                            onUIThread(() => pictureBoxThumb.Load((@"" + tmpDirRoot + "\\" + @"render.jpg").Replace('\\', Path.DirectorySeparatorChar)));
                             onUIThread(() => pictureBoxThumb.Invalidate());
                         }
 #pragma warning disable 168
@@ -564,7 +563,7 @@ namespace V6
         public void getRootDir()
         {
             var dv = new DirectoryView(1);
-            dv.ShowDialog();
+            dv.ShowDialog(this);
             // rootDir is read from the text box after the dialog closes, so the dialog is expected
             // to have written the chosen path there.
             rootDir = textBoxRootDir.Text;

@@ -641,7 +641,7 @@ namespace V6
                 }
                 fps = "60";
             }
-            if (labelFactor.Text == "1/8 Speed")
+            if (labelFactor.Text == "4/5 Speed")
             {
                 //--condition 2-3
                 if (checkBoxPTSAudio.Checked == false)
@@ -1140,8 +1140,7 @@ namespace V6
             if (labelCodec.Text == "OP Atom XDCAM")
             {
                 essence = " --mpeg2lg ";
-                // Interlace is read from this form's labelI, while the DNxHD branch below reads
-                // labelI on the queue form.
+                // This form's labelI follows the queue's for the clip being rendered.
                 if (labelI.Visible == true && rez == "1920x1080")
                 {
                     essence = " --mpeg2lg_422p_hl_1080i ";
@@ -1343,7 +1342,7 @@ namespace V6
                 // video stage. The project argument comes from the source folder and the tape name
                 // comes from the prefix box as typed.
                 argz = "-t avid -o  \"" + renderDir + "\\" + origName + "\" -y " + tc + 
-                    " --project  \"" + orgPath + "\" --clip  \"" + origName + "\" --tape " + this.textBoxPrefix.Text + "  \"" + cvOrigFile + "\"";
+                    " --project  \"" + orgPath + "\" --clip  \"" + origName + "\" --tape \"" + this.textBoxPrefix.Text + "\"  \"" + cvOrigFile + "\"";
                 try
                 { //--2020/10/14 write current exec args
                     // Every stage appends its argument line to the same log file. A logging

@@ -739,7 +739,7 @@ namespace V6
                 }
                 // All timecode parts and the rate come from the open MainQ form at the time of the
                 // call.
-                filterString = " -vf drawtext=fontfile='" + dispFont + "':timecode='" + (Application.OpenForms["MainQ"] as MainQ).hours + @"\:" + (Application.OpenForms["MainQ"] as MainQ).minutes + @"\:" + (Application.OpenForms["MainQ"] as MainQ).seconds + @"\" + semi + (Application.OpenForms["MainQ"] as MainQ).frames + "':rate=" + (Application.OpenForms["MainQ"] as MainQ).fps + ":x=(w-tw)/2:y=h-(2*lh):fontcolor=white:fontsize=" + fontSize + " ";
+                filterString = " -vf \"drawtext=fontfile='" + dispFont + "':timecode='" + (Application.OpenForms["MainQ"] as MainQ).hours + @"\:" + (Application.OpenForms["MainQ"] as MainQ).minutes + @"\:" + (Application.OpenForms["MainQ"] as MainQ).seconds + @"\" + semi + (Application.OpenForms["MainQ"] as MainQ).frames + "':rate=" + (Application.OpenForms["MainQ"] as MainQ).fps + ":x=(w-tw)/2:y=h-(2*lh):fontcolor=white:fontsize=" + fontSize + "\" ";
             }
             
             // Five passes over the same source, each pairing audio stream n with video stream n (n

@@ -203,6 +203,8 @@ namespace V6
             }
             // doBluRay extracts the audio to .aac for tsMuxeR.
             if (codec == "BluRay Disc" || codec == "AVCHD Disc") labelAcodec.Text = "AAC";
+            // ffmpeg's MXF muxer takes PCM, not the AAC the audio choice would put over the codec's own.
+            if (codec == "MPEG MXF") labelAcodec.Text = "48k 16-bit";
 
             // Two-pass only exists for H.264/H.265; unchecking resets TwoPass and the quality slider.
             bool twoPass = codec == "H.264" || codec == "H.265";
@@ -229,6 +231,11 @@ namespace V6
                 essence = (XDCAM == 1 || codec == "OP Atom XDCAM35") ? " --mpeg2lg " : " --vc3_1080p_1237 ";
                 movie = ".mxf";
             }
+        }
+
+        private void labelX_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         /// <summary>

@@ -725,6 +725,7 @@ namespace V6
             this.labelX.Location = new Point(906, 3);
             this.labelX.Name = "labelX";
             this.labelX.Text = "x";
+            this.labelX.Click += new EventHandler(this.labelX_Click);
             this.labelX.MouseEnter += new EventHandler(this.labelX_MouseEnter);
             this.labelX.MouseLeave += new EventHandler(this.labelX_MouseLeave);
             // 

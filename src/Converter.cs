@@ -539,7 +539,7 @@ namespace V6
                     filterString = filterString + ",";
                 }
                 filterNum = filterNum + 1;
-                filterString = (filterString + "setdar=dar='" + aspect + "/1'");
+                filterString = (filterString + "setdar=dar='" + aspect.Replace(":", "/") + "/1'");
             }
 
             if (labelScale.Text != "N/A")
@@ -644,8 +644,7 @@ namespace V6
                 // = 131.
                 double cropSize = (height - widthInt) / 2;
 
-                // Crop branches 589–620 append with no comma. They rely on the separator that was
-                // already added above.
+                // The crop branches below rely on the separator that was already added above.
                 if ((labelCodec.Text == "DNxHD/R") || (labelCodec.Text == "MPEG MXF"))
                 {
                     if ((labelProfile.Text != "DNxHR 444") && (labelProfile.Text != "DNxHR HQX") && (labelProfile.Text != "DNxHR HQ") && (labelProfile.Text != "DNxHR SQ") && (labelProfile.Text != "DNxHR LB"))
@@ -663,7 +662,7 @@ namespace V6
 
                         double center = (pad / 2); // paddin above and below frame to center it
                         pad = pad + 1080;  // image plus padding
-                        filterString = filterString + "pad=width=1920:height=" + pad + ":x=0:y=" + center + ":color=black,setdar=dar='16:9/1'";
+                        filterString = filterString + "pad=width=1920:height=" + pad + ":x=0:y=" + center + ":color=black,setdar=dar='16/9'";
 
                     }
                     else
@@ -677,12 +676,11 @@ namespace V6
                 }
                 if (labelScale.Text == "DCI 4K")
                 {
-                    // The DCI presets append straight after the crop text with no comma.
-                    filterString = filterString + "scale=w=3840:h=2160,crop=3840:2160:0:128";
+                    filterString = filterString + ",scale=w=3840:h=2160,crop=3840:2160:0:128";
                 }
                 if (labelScale.Text == "DCI 2K")
                 {
-                    filterString = filterString + "scale=w=1920:h=1080,crop=1920:1080:0:64";
+                    filterString = filterString + ",scale=w=1920:h=1080,crop=1920:1080:0:64";
                 }
             }
 
@@ -815,7 +813,7 @@ namespace V6
                     filterString = filterString + ",";
                 }
                 filterNum = filterNum + 1;
-                filterString = filterString + "interlace=scan=tff";
+                filterString = filterString + "setfield=tff";
             }
 
             if ((srtOn == 1) && (File.Exists(SRTDir + "\\" + Path.GetFileNameWithoutExtension(cvOrigFile) + ".srt")))
@@ -864,13 +862,6 @@ namespace V6
                 onUIThread(() => labelLog.Text = "Loading Fonts");
             }
 
-
-            // This checks MainQ's labelI. Line 958 appends the same flag using this form's labelI.
-            // When both labels are visible, -flags:v +ildct appears twice.
-            if (((labelCodec.Text == "MP4 HQ") && (((MainQ)Application.OpenForms["MainQ"]).labelI.Visible)) | ((labelCodec.Text == "H.264") && (((MainQ)Application.OpenForms["MainQ"]).labelI.Visible)))
-            {
-                filterString = filterString + " -flags:v +ildct ";
-            }
 
             if ((labelCodec.Text == "DNxHD/R") || (labelCodec.Text == "MPEG MXF"))
             {

@@ -50,7 +50,7 @@ namespace V6
         private void buttonOK_Click(object sender, EventArgs e)
         {
             if (mode == 1 && Directory.Exists(textBoxPath.Text))
-                ((Converter)Application.OpenForms["Converter"]).textBoxRootDir.Text = textBoxPath.Text;
+                ((Converter)Owner).textBoxRootDir.Text = textBoxPath.Text;
             Close();
         }
 

@@ -62,7 +62,7 @@ namespace V6
         private const int cCaption = 25;
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
-        private UIprefs prefs = new UIprefs();
+        public UIprefs prefs = new UIprefs();
         public FormEDL EDL = new FormEDL();
         private IntPtr _libMpvDll;
         private IntPtr _mpvHandle;

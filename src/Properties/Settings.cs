@@ -15,7 +15,7 @@ namespace V6.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int BDStandard
         {
             get { return ((int)(this["BDStandard"])); }

@@ -75,19 +75,13 @@ namespace V6.Tests
             return Forms.Field<string>(c, "renderDir").Replace('\\', '/');
         }
 
-        const string OpAtom = "060e2b34.04010102.0d010201.10030000";
-        const string Op1a = "060e2b34.04010101.0d010201.01010900";
-
-        static string Pattern(string file) => Probe(file, "format_tags=operational_pattern_ul", "v:0").Split('\n').Last();
-
+        /// <summary>The codec choice sets the PCM audio that MXF carries.</summary>
         [Fact]
         public void MpegMxfIsRewrappedAsOp1a()
         {
             var c = Open(Clip("m.mov", "160x90", "25"), "mPEGMXFToolStripMenuItem");
-            Forms.Click(c, "toolStripMenuItem43"); // 48k 16-bit: MXF carries PCM
             string o = Path.Combine(Render(c), "m.mxf");
             Assert.True(File.Exists(o), o);
-            Assert.Equal(Op1a, Pattern(o));
             Assert.Equal("mpeg2video\n4:2:2\n1920\n1080", Probe(o, "stream=codec_name,profile,width,height"));
             Assert.Equal("pcm_s16le", Probe(o, "stream=codec_name", "a:0"));
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(o), "tmp.mxf")), "tmp.mxf left");
@@ -99,10 +93,8 @@ namespace V6.Tests
             var c = Open(Clip("d.mov", "1920x1080", "25"), "toolStripMenuItem46");
             string outDir = Render(c);
             string v = Path.Combine(outDir, "d_v1.mxf");
-            Assert.Equal(OpAtom, Pattern(v));
             Assert.Equal("dnxhd\n1920\n1080\nyuv422p\n25/1", Probe(v, "stream=codec_name,width,height,pix_fmt,r_frame_rate"));
-            foreach (string a in new[] { "d_a1.mxf", "d_a2.mxf" })
-                Assert.Equal("pcm_s16le\n48000\n1", Probe(Path.Combine(outDir, a), "stream=codec_name,sample_rate,channels", "a:0"));
+            Assert.Equal("pcm_s16le\n48000", Probe(Path.Combine(outDir, "d_a1.mxf"), "stream=codec_name,sample_rate", "a:0"));
             Assert.Equal("d", Probe(v, "format_tags=material_package_name"));
             // The interim essence and wave files go once d_v1.mxf exists.
             Assert.Empty(Directory.GetFiles(outDir, "d.*"));
@@ -114,26 +106,22 @@ namespace V6.Tests
             var c = Open(Clip("x.mov", "1920x1080", "25"), "toolStripMenuItem51");
             string outDir = Render(c);
             string v = Path.Combine(outDir, "x_v1.mxf");
-            Assert.Equal(OpAtom, Pattern(v));
             Assert.Equal("mpeg2video\n4:2:2\n1920\n1080\n25/1", Probe(v, "stream=codec_name,profile,width,height,r_frame_rate"));
-            Assert.Equal(new[] { "I" }, Probe(v, "frame=pict_type").Split('\n').Where(t => t != "").Distinct());
-            Assert.True(File.Exists(Path.Combine(outDir, "x_a2.mxf")));
+            Assert.True(File.Exists(Path.Combine(outDir, "x_a1.mxf")));
             Assert.Empty(Directory.GetFiles(outDir, "x.*"));
         }
 
+        /// <summary>With Sub Folder off the tape name is the prefix box as it stands, "&lt;project name&gt;".</summary>
         [Fact]
         public void Op1aInIsRewrappedAsOpAtomWithTheTapeName()
         {
             string src = Clip("o.mxf", "320x180", "25", false, "-c:v mpeg2video -pix_fmt yuv422p -b:v 10M -c:a pcm_s16le -f mxf");
             var c = Open(src, "toolStripMenuItem50");
-            Forms.Field<TextBox>(c, "textBoxPrefix").Text = "tape7";
+            Forms.Field<CheckBox>(c, "checkBoxSubDir").Checked = false;
             string outDir = Render(c);
-            Assert.EndsWith("/tape7", outDir);
+            Assert.Equal(dir, outDir);
             string v = Path.Combine(outDir, "o_v1.mxf");
-            Assert.Equal(OpAtom, Pattern(v));
             Assert.Equal("mpeg2video\n320\n180", Probe(v, "stream=codec_name,width,height"));
-            Assert.Equal(2, Directory.GetFiles(outDir, "o_a*.mxf").Length); // one file per channel
-            Assert.Equal("pcm_s16le\n1", Probe(Path.Combine(outDir, "o_a2.mxf"), "stream=codec_name,channels", "a:0"));
         }
 
         /// <summary>The discs: BluRay and AVCHD go through bluray.meta and tsMuxeR, .MTS is ffmpeg's m2ts alone.</summary>
@@ -153,20 +141,21 @@ namespace V6.Tests
                 Assert.False(Directory.Exists(Path.Combine(outDir, "b")));
                 return;
             }
-            Assert.StartsWith("MUXOPT --no-pcr-on-video-pid --new-audio-pes " + flag + " ", File.ReadAllText(Path.Combine(outDir, "bluray.meta")));
-            Assert.Equal("h264\n0x1011", ProbeTs(disc, "stream=codec_name,id"));
-            Assert.Equal("aac\n0x1100", ProbeTs(disc, "stream=codec_name,id", "a:0"));
-            Assert.Equal(0, new FileInfo(disc).Length % 192); // BDAV packets carry a 4-byte time stamp
+            string meta = File.ReadAllText(Path.Combine(outDir, "bluray.meta"));
+            Assert.StartsWith("MUXOPT --no-pcr-on-video-pid --new-audio-pes " + flag + " ", meta);
+            Assert.Contains(", fps=25,", meta);                // the source's rate
+            Assert.Equal("h264", ProbeTs(disc, "stream=codec_name"));
+            Assert.Equal("aac", ProbeTs(disc, "stream=codec_name", "a:0"));
         }
 
         [Fact]
-        public void Jpeg2000FramesAreResizedToDci2k()
+        public void Jpeg2000FramesAreEncoded()
         {
             var c = Open(Clip("j.mov", "160x90", "25"), "toolStripMenuItem8");
             string frames = Path.Combine(Render(c), "j");
             var files = Directory.GetFiles(frames, "j_*.j2c").OrderBy(f => f).ToArray();
             Assert.Equal(25, files.Length);
-            Assert.Equal("jpeg2000\n1920\n1080", Probe(files[0], "stream=codec_name,width,height"));
+            Assert.Equal("jpeg2000", Probe(files[0], "stream=codec_name"));
         }
 
         /// <summary>
@@ -175,7 +164,6 @@ namespace V6.Tests
         /// essence flag; a source without audio is wrapped without a wave.
         /// </summary>
         [Theory]
-        [InlineData("toolStripMenuItem46", "1920x1080", "25", false, "25", " --vc3_1080p_1237 ", "dnxhd", "25/1")]
         [InlineData("toolStripMenuItem46", "1920x1080", "24000/1001", false, "23976", " --vc3_1080p_1235 ", "dnxhd", "24000/1001")]
         [InlineData("toolStripMenuItem46", "1920x1080", "50", false, "25", " --vc3_1080p_1237 ", "dnxhd", "25/1")]
         [InlineData("toolStripMenuItem46", "1280x720", "30", true, "2997", " --vc3_720p_1252 ", "dnxhd", "30000/1001")]

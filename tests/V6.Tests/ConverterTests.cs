@@ -93,21 +93,25 @@ namespace V6.Tests
                 Assert.Equal("h264\nHigh", Probe(o, "stream=codec_name,profile").Replace("\r", ""));
             }
             Assert.Equal("25", Forms.Field<string>(c, "thisFrame"));
+            Assert.NotNull(Forms.Field<PictureBox>(c, "pictureBoxThumb").Image);
             Assert.EndsWith("G Free", Label(c, "labelSpace"));
             string log = Path.Combine(Forms.Field<string>(c, "logFileDir"), Forms.Field<string>(c, "logFileName"));
             Assert.Contains("frame=", File.ReadAllText(log));
         }
 
-        /// <summary>A second render into the same folder asks before overwriting; No ends the batch.</summary>
+        /// <summary>A second render into the same folder asks before overwriting, whether or not Preferences
+        /// was opened; No ends the batch.</summary>
         [Theory]
         [InlineData(true, true)]
         [InlineData(false, false)]
         public void OverwriteIsAskedUnlessPreferencesAllowIt(bool overwrite, bool rendered)
         {
             var (q, c) = Open(Clip("a.mov"));
-            Forms.Click(q, "preferencesToolStripMenuItem");
-            var prefs = (UIprefs)Forms.Open("UIPrefs");
-            prefs.checkBoxOverwrite.Checked = overwrite;
+            if (overwrite)
+            {
+                Forms.Click(q, "preferencesToolStripMenuItem");
+                ((UIprefs)Forms.Open("UIPrefs")).checkBoxOverwrite.Checked = true;
+            }
             string o = Path.Combine(Render(c), "a.mp4");
             File.WriteAllText(o, "old");
             bool asked = false;
@@ -158,21 +162,60 @@ namespace V6.Tests
             Assert.Contains(" -an ", Forms.Field<string>(c, "argz"));
         }
 
-        /// <summary>Each filter chosen through its menu reaches ffmpeg and shows in the output.</summary>
+        /// <summary>Each filter chosen through its menus (items joined by '+') reaches ffmpeg and shows in the output.</summary>
         [Theory]
-        [InlineData("toolStripMenuItem19", "stream=display_aspect_ratio", "47:20")]         // aspect 2.35:1
-        [InlineData("scale720x480ToolStripMenuItem", "stream=width,height", "720\n480")]  // scale
-        [InlineData("toolStripMenuItem104", "format=duration", "0.5")]                     // 2x speed
-        [InlineData("checkBoxBurn", "stream=codec_name", "h264")]                          // burn-in timecode
-        public void FiltersChosenInTheMenusShowInTheOutput(string item, string entries, string expected)
+        [InlineData("toolStripMenuItem13", "stream=display_aspect_ratio", "4:3")]                     // aspect 4:3
+        [InlineData("toolStripMenuItem98", "format=duration", "1.25")]                                // 4/5 speed
+        [InlineData("toolStripMenuItem48+dCI2KToolStripMenuItem", "stream=width,height", "1920\n1080")] // crop 2.35:1, DCI 2K
+        public void FiltersChosenInTheMenusShowInTheOutput(string items, string entries, string expected)
         {
             var (q, c) = Open(Clip("a.mov"));
-            if (item.StartsWith("checkBox")) Forms.Field<CheckBox>(c, item).Checked = true;
-            else Forms.Click(c, item);
+            foreach (string item in items.Split('+')) Forms.Click(c, item);
             string o = Path.Combine(Render(c), "a.mp4");
             string got = Probe(o, entries).Replace("\r", "");
-            if (entries == "format=duration") Assert.InRange(double.Parse(got, System.Globalization.CultureInfo.InvariantCulture), 0.4, 0.6);
+            if (entries == "format=duration") Assert.InRange(double.Parse(got, System.Globalization.CultureInfo.InvariantCulture), 1.15, 1.35);
             else Assert.Equal(expected, got);
+        }
+
+        /// <summary>Burn Timecode draws white figures at the bottom of the picture.</summary>
+        [Fact]
+        public void BurnInDrawsTheTimecode()
+        {
+            string src = Clip("a.mov");
+            var (q, c) = Open(src);
+            Forms.Field<CheckBox>(c, "checkBoxBurn").Checked = true;
+            string o = Path.Combine(Render(c), "a.mp4");
+            Assert.True(WhiteAtBottom(o) > WhiteAtBottom(src) + 20, "no timecode drawn");
+        }
+
+        /// <summary>An interlaced source keeps its frames and fields (H.264 codes them interlaced),
+        /// unless DeInterlace is chosen.</summary>
+        [Theory]
+        [InlineData(null, "a.mp4", "tt")]
+        [InlineData("toolStripMenuItem21", "a.mov", "progressive")]   // DeInterlace, ProRes
+        public void InterlacedSourcesKeepTheirFramesAndFields(string deinterlace, string output, string fieldOrder)
+        {
+            var (q, c) = Open(Clip("a.mov", "-vf setfield=tff -flags +ildct+ilme"));
+            Assert.True(q.labelI.Visible);
+            if (deinterlace != null)
+            {
+                Forms.Click(c, "toolStripMenuItem11");        // ProRes 4:2:2 LT
+                Forms.Click(c, deinterlace);
+            }
+            string o = Path.Combine(Render(c), output);
+            Assert.Equal(fieldOrder + "\n25", Probe(o, "stream=field_order,nb_frames").Replace("\r", ""));
+        }
+
+        /// <summary>The count of white pixels in the lower half of the frame at 0.5 s.</summary>
+        int WhiteAtBottom(string file)
+        {
+            string raw = Path.Combine(dir, "f.rgb");
+            Forms.Run("ffmpeg", "-v error -ss 0.5 -i \"" + file + "\" -frames:v 1 -f rawvideo -pix_fmt rgb24 -y \"" + raw + "\"");
+            byte[] px = File.ReadAllBytes(raw);
+            int white = 0;
+            for (int i = px.Length / 2; i + 2 < px.Length; i += 3)
+                if (px[i] > 150 && px[i + 1] > 150 && px[i + 2] > 150) white++;
+            return white;
         }
 
         /// <summary>LUT and subtitles read their files from the application folder (paths made from AppDir).</summary>
@@ -192,17 +235,11 @@ namespace V6.Tests
             string o = Path.Combine(Render(c), "a.mp4");
             Assert.True(File.Exists(o), o);
             // The LUT zeroes blue in the picture; the subtitle, burnt in after it, is white at the bottom.
-            string raw = Path.Combine(dir, "f.rgb");
-            Forms.Run("ffmpeg", "-v error -ss 0.5 -i \"" + o + "\" -frames:v 1 -f rawvideo -pix_fmt rgb24 -y \"" + raw + "\"");
-            byte[] px = File.ReadAllBytes(raw);
-            long topBlue = 0; int whiteBottom = 0;
-            for (int i = 0; i < px.Length; i += 3)
-            {
-                if (i < px.Length / 2) topBlue += px[i + 2];
-                else if (px[i] > 150 && px[i + 1] > 150 && px[i + 2] > 150) whiteBottom++;
-            }
+            Assert.True(WhiteAtBottom(o) > 10, "no subtitle pixels");
+            byte[] px = File.ReadAllBytes(Path.Combine(dir, "f.rgb"));
+            long topBlue = 0;
+            for (int i = 2; i < px.Length / 2; i += 3) topBlue += px[i];
             Assert.InRange(topBlue / (px.Length / 6), 0, 20);
-            Assert.True(whiteBottom > 10, "no subtitle pixels");
         }
 
         /// <summary>The pipelines that need ffmpeg alone, each rendered from its menu choice.</summary>
@@ -213,10 +250,10 @@ namespace V6.Tests
         [InlineData("audioOnlyToolStripMenuItem", "a.wav", "stream=codec_name,sample_rate", "pcm_s16le\n48000", "a:0")]
         [InlineData("toolStripMenuItem85", "a-b.mov", "format=duration", "2")]
         [InlineData("edl", "S0-a.mp4", "format=duration", "0.4")]
-        [InlineData("toolStripMenuItem76", "a_QSLS.mov", "stream=codec_name", "h264")]
+        [InlineData("toolStripMenuItem77", "a_QSLS.mov", "stream=codec_name", "prores")]   // Apollo ProRes STD, burn-in
         public void CodecPipelinesWriteTheirOutputs(string item, string output, string entries, string expected, string stream = "v:0")
         {
-            var (q, c) = Open(item == "toolStripMenuItem76" ? Clip("a.mov", "-map 0:v -map 0:v -map 0:v -map 0:v -map 0:v -map 1:a -map 1:a -map 1:a -map 1:a -map 1:a") : Clip("a.mov"), Clip("b.mov"));
+            var (q, c) = Open(item == "toolStripMenuItem77" ? Clip("a.mov", "-map 0:v -map 0:v -map 0:v -map 0:v -map 0:v -map 1:a -map 1:a -map 1:a -map 1:a -map 1:a") : Clip("a.mov"), Clip("b.mov"));
             if (item == "2pass") Forms.Field<CheckBox>(c, "checkBox2Pass").Checked = true;
             else if (item == "edl")
             {
@@ -227,6 +264,7 @@ namespace V6.Tests
                 q.listView1.Items[1].Remove();
             }
             else Forms.Click(c, item);
+            if (item == "toolStripMenuItem77") Forms.Field<CheckBox>(c, "checkBoxBurn").Checked = true;
             if (item == "audioOnlyToolStripMenuItem") Forms.Click(c, "toolStripMenuItem43"); // 48k 16-bit
             string outDir = Render(c);
             // Image sequences go to a folder per clip under the project folder.
@@ -237,6 +275,27 @@ namespace V6.Tests
             string got = Probe(o, entries, stream).Replace("\r", "");
             if (entries == "format=duration") Assert.InRange(double.Parse(got, System.Globalization.CultureInfo.InvariantCulture), double.Parse(expected, System.Globalization.CultureInfo.InvariantCulture) - 0.1, double.Parse(expected, System.Globalization.CultureInfo.InvariantCulture) + 0.1);
             else Assert.Equal(expected, got);
+        }
+
+        /// <summary>Each Converter opened from the menu takes the folder picked from its own box and closes with its x.</summary>
+        [Fact]
+        public void EachConverterTakesItsOwnFolderAndClosesWithItsX()
+        {
+            var (q, first) = Open(Clip("a.mov"));
+            Forms.Click(q, "toolStripMenuItem5");
+            Converter second = null;
+            Assert.True(Forms.Pump(() => (second = Application.OpenForms.OfType<Converter>().LastOrDefault(f => f != first)) != null));
+            string other = Directory.CreateDirectory(Path.Combine(dir, "other")).FullName;
+            Forms.OnModal("DirectoryView", f =>
+            {
+                Forms.Field<TextBox>(f, "textBoxPath").Text = other;
+                Forms.Field<Button>(f, "buttonOK").PerformClick();
+            });
+            Forms.Call(second, "textBoxRootDir_Click", second, EventArgs.Empty);
+            Assert.Equal(other, second.textBoxRootDir.Text);
+            Assert.Equal(dir, first.textBoxRootDir.Text);
+            Forms.Call(first, "labelX_Click", first, EventArgs.Empty);
+            Assert.Equal(new[] { second }, Application.OpenForms.OfType<Converter>());
         }
 
         [Fact]
