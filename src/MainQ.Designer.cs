@@ -1147,7 +1147,7 @@ namespace V6
             // MainQ
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(25, 25, 30);
             this.ClientSize = new Size(1100, 640);
             this.Controls.Add(this.splitContainer1);

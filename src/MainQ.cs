@@ -712,7 +712,7 @@ namespace V6
 
         private void listView1_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
         {
-            e.DrawText();
+            e.DrawText(TextFormatFlags.Left);
         }
 
         private void panel1_MouseDown(object sender, MouseEventArgs e)

@@ -332,7 +332,7 @@ namespace V6
             }
             if (textBoxYear.Text != "")
             {
-                track += " -metadata year=\"" + escapeArg(textBoxYear.Text) + "\"";
+                track += " -metadata date=\"" + escapeArg(textBoxYear.Text) + "\"";
             }
             if (textBoxCopy.Text != "")
             {

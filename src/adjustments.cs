@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -34,6 +35,23 @@ namespace V6
             Hide();
         }
 
+        // Each change goes to the player's mpv as it is made, as the player's file open sends them.
+        private void textBoxSat_TextChanged(object sender, EventArgs e)
+        {
+            (Owner as formPlayer)?.remoteMPV("saturation", textBoxSat.Text);
+        }
+
+        private void textBoxBright_TextChanged(object sender, EventArgs e)
+        {
+            (Owner as formPlayer)?.remoteMPV("brightness", textBoxBright.Text);
+        }
+
+        private void radioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            if (((RadioButton)sender).Checked)
+                (Owner as formPlayer)?.remoteMPV("video-output-levels", sender == radioButton1 ? "full" : "limited");
+        }
+
         private void InitializeComponent()
         {
             this.labelSpeed = new Label();
@@ -59,6 +77,7 @@ namespace V6
             this.textBoxSat.Name = "textBoxSat";
             this.textBoxSat.Size = new Size(60, 20);
             this.textBoxSat.Text = "0";
+            this.textBoxSat.TextChanged += new EventHandler(this.textBoxSat_TextChanged);
             // 
             // label2
             // 
@@ -73,6 +92,7 @@ namespace V6
             this.textBoxBright.Name = "textBoxBright";
             this.textBoxBright.Size = new Size(60, 20);
             this.textBoxBright.Text = "0";
+            this.textBoxBright.TextChanged += new EventHandler(this.textBoxBright_TextChanged);
             // 
             // radioButton1
             // 
@@ -81,6 +101,7 @@ namespace V6
             this.radioButton1.Location = new Point(12, 68);
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Text = "Full range";
+            this.radioButton1.CheckedChanged += new EventHandler(this.radioButton_CheckedChanged);
             // 
             // radioButton2
             // 
@@ -88,6 +109,7 @@ namespace V6
             this.radioButton2.Location = new Point(110, 68);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Text = "Limited (709)";
+            this.radioButton2.CheckedChanged += new EventHandler(this.radioButton_CheckedChanged);
             // 
             // labelSpeed
             // 

@@ -16,6 +16,12 @@ namespace V6
             DoMpvCommand("set", property, value);
         }
 
+        // The window follows the picture from a left press (pictureBox1_MouseDown) to its release.
+        private void pictureBox1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            mouseDown = false;
+        }
+
         // Turns the playback position into hh:mm:ss:ff for the timecode boxes, labelCurrTime
         // and the public hours/minutes/seconds/frames strings.
         public void doTimecode()

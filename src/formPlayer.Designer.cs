@@ -167,6 +167,7 @@ namespace V6
             this.pictureBox1.DragEnter += new DragEventHandler(this.pictureBox1_DragEnter);
             this.pictureBox1.MouseDown += new MouseEventHandler(this.pictureBox1_MouseDown);
             this.pictureBox1.MouseMove += new MouseEventHandler(this.pictureBox1_MouseMove);
+            this.pictureBox1.MouseUp += new MouseEventHandler(this.pictureBox1_MouseUp);
             // 
             // panelAbout
             // 
@@ -997,7 +998,7 @@ namespace V6
             // 
             this.AllowDrop = true;
             this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(40, 40, 45);
             this.ClientSize = new Size(1284, 806);
             this.ContextMenuStrip = this.contextMenuStrip2;

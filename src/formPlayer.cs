@@ -888,7 +888,7 @@ namespace V6
         /// <param name="e">The <see cref="System.Windows.Forms.MouseEventArgs"/> instance containing the event data.</param>
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
-            if (mouseDown)
+            if (mouseDown && e.Button == MouseButtons.Left)
             {
                // lastLocation is the client offset of the press, so the window moves by the
                // cursor's change. For example, a press at (100,50) followed by a move to (110,45)

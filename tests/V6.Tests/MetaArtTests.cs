@@ -80,7 +80,7 @@ namespace V6.Tests
             Assert.Contains("codec_type=video", probe);
             Assert.Contains("width=64", probe);
             foreach (string tag in new[] { "album=Live \"Quoted\" Album", "title=Don't Stop", "artist=The Artist", "composer=Ann Composer",
-                "genre=Jazz", "track=7", "copyright=(c) 2024 V6", "comment=He said \"hi\"" })
+                "genre=Jazz", "track=7", "date=2024", "copyright=(c) 2024 V6", "comment=He said \"hi\"" })
                 Assert.Contains("TAG:" + tag, probe);
             m.Close();
             Directory.Delete(dir, true);
@@ -119,7 +119,7 @@ namespace V6.Tests
         [InlineData("X", "Y", "", " -metadata album=\"X\" -metadata title=\"Y\" ")]
         [InlineData("Say \"hi\"", "", "", " -metadata album=\"Say \\\"hi\\\"\" ")]
         [InlineData("", "C:\\dir\\", "", " -metadata title=\"C:\\dir\\\\\" ")]
-        [InlineData("", "", "1999", " -metadata year=\"1999\" ")]
+        [InlineData("", "", "1999", " -metadata date=\"1999\" ")]
         public void GetMetaAddsOneEscapedFragmentPerFilledBox(string album, string title, string year, string expected)
         {
             var m = new MetaArt(null);

@@ -115,11 +115,12 @@ namespace V6.Tests
         [InlineData(Keys.Down, "time-pos", 0.0, "")]
         [InlineData(Keys.V, "sub-visibility", 0, "Cycle Subtitle Visibility")]
         [InlineData(Keys.S, "sid", 0, "Cycle Subtitle Language")]
-        [InlineData(Keys.A, "alang", 0, "Cycle Audio Language")]
+        [InlineData(Keys.A, "aid", 2, "Cycle Audio Language")]
         [InlineData(Keys.Space, "pause", 0, "")]
         public void QueueKeys(Keys key, string prop, double expected, string message)
         {
-            var q = QueueWith(Clip("q1.mp4"));
+            // Two audio tracks, so that A has a track to cycle to.
+            var q = QueueWith(Clip("k.mp4", audio: "sine=d=2 -f lavfi -i sine=f=880:d=2 -map 0 -map 1 -map 2"));
             q.listView1.Items[0].Selected = true;
             Assert.True(Forms.Pump(() => Prop(q, "width") == "160"), "clip not loaded");
             if (key == Keys.Down)
@@ -137,6 +138,8 @@ namespace V6.Tests
                 Assert.Equal("no", Prop(q, prop));
             else if (prop == "sub-visibility")
                 Assert.Equal("no", Prop(q, prop));
+            else if (prop == "aid")
+                Assert.Equal(expected.ToString(), Prop(q, prop));
             else
                 Assert.Equal(before, Prop(q, prop));     // the clip has no subtitles or other languages
             if (message != "")
@@ -255,6 +258,12 @@ namespace V6.Tests
 
             Forms.Click(p, "mPVManuaToolStripMenuItem");
             Assert.True(Forms.Pump(() => Forms.Open("adjustments")?.Visible == true), "adjustments not open");
+            var adj = (adjustments)Forms.Open("adjustments");
+            adj.textBoxSat.Text = "-100";
+            adj.textBoxBright.Text = "20";
+            adj.radioButton2.Checked = true;
+            Assert.Equal(new[] { -100.0, 20 }, new[] { Num(p, "saturation"), Num(p, "brightness") });
+            Assert.Equal("limited", Prop(p, "video-output-levels"));
             Forms.Field<CheckBox>(p, "checkBoxSub").Checked = true;
             Assert.True(Forms.Pump(() => Forms.Open("subtitles")?.Visible == true), "subtitles not open");
             Forms.Click(p, "toolStripMenuItem33");
@@ -262,6 +271,21 @@ namespace V6.Tests
 
             Forms.Click(p, "toolStripMenuItem6");
             Assert.True(Forms.Pump(() => Forms.Open("formPlayer") == null), "player not closed");
+            Forms.CloseAll();
+        }
+
+        [Fact]
+        public void PlayerFollowsTheMouseOnlyWhileTheLeftButtonIsHeld()
+        {
+            var p = PlayerFromQueue(out var q);
+            var pb = Forms.Field<PictureBox>(p, "pictureBox1");
+            var at = p.Location;
+            Forms.Call(p, "pictureBox1_MouseDown", pb, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+            Forms.Call(p, "pictureBox1_MouseMove", pb, new MouseEventArgs(MouseButtons.None, 0, 50, 40, 0));
+            Assert.Equal(at, p.Location);
+            Forms.Call(p, "pictureBox1_MouseDown", pb, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Forms.Call(p, "pictureBox1_MouseMove", pb, new MouseEventArgs(MouseButtons.Left, 0, 50, 40, 0));
+            Assert.Equal(new System.Drawing.Point(at.X + 40, at.Y + 30), p.Location);
             Forms.CloseAll();
         }
 
