@@ -200,7 +200,7 @@ namespace V6
             this.label7.ForeColor = Color.DarkOrange;
             this.label7.Location = new Point(100, 20);
             this.label7.Name = "label7";
-            this.label7.Text = "Dali Player";
+            this.label7.Text = "Player";
             // 
             // labelVer
             // 

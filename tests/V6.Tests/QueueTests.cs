@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -45,7 +44,7 @@ namespace V6.Tests
 
         static void Ffmpeg(string args, string output)
         {
-            Process.Start(new ProcessStartInfo("ffmpeg", "-v error " + args + " -y \"" + output + "\"") { UseShellExecute = false }).WaitForExit();
+            Forms.Run("ffmpeg", "-v error " + args + " -y \"" + output + "\"");
         }
 
         static string Clip(string name) => Path.Combine(Clips, name);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -34,7 +33,7 @@ namespace V6.Tests
             for (int i = 1; i <= 2; i++)
             {
                 string clip = Path.Combine(dir, "clip" + i + ".mov");
-                Process.Start("ffmpeg", "-v error -f lavfi -i testsrc=d=1:s=160x90:r=25 -f lavfi -i sine=d=1 -shortest -y \"" + clip + "\"").WaitForExit();
+                Forms.Run("ffmpeg", "-v error -f lavfi -i testsrc=d=1:s=160x90:r=25 -f lavfi -i sine=d=1 -shortest -y \"" + clip + "\"");
                 clips.Add(clip);
             }
 
