@@ -47,19 +47,7 @@ namespace V6.Tests
         /// <summary>Queue holding the clip, Converter opened from its menu, output folder picked, codec chosen.</summary>
         Converter Open(string clip, string codecItem)
         {
-            var q = Forms.OpenQueue();
-            Forms.Pump(() => Forms.Open("Splash") == null);
-            Forms.Call(q, "listView1_DragDrop", q.listView1, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { clip }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-            Forms.Pump(() => q.labelNumFrames.Text != "0" && q.labelNumFrames.Text != "", 5000);
-            Forms.Click(q, "toolStripMenuItem5");
-            Assert.True(Forms.Pump(() => Forms.Open("Converter")?.Visible == true), "converter not open");
-            var c = (Converter)Forms.Open("Converter");
-            Forms.OnModal("DirectoryView", f =>
-            {
-                Forms.Field<TextBox>(f, "textBoxPath").Text = dir;
-                Forms.Field<Button>(f, "buttonOK").PerformClick();
-            });
-            Forms.Call(c, "textBoxRootDir_Click", c, EventArgs.Empty);
+            var (_, c) = Forms.OpenConverter(dir, clip);
             Forms.Click(c, codecItem);
             return c;
         }

@@ -44,20 +44,8 @@ namespace V6.Tests
         /// <summary>Queue holding the clips, Converter opened from its menu, output folder set.</summary>
         (MainQ, Converter) Open(params string[] clips)
         {
-            var q = queue = Forms.OpenQueue();
-            Forms.Pump(() => Forms.Open("Splash") == null);
-            Forms.Call(q, "listView1_DragDrop", q.listView1, new DragEventArgs(new DataObject(DataFormats.FileDrop, clips), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-            Forms.Pump(() => q.labelNumFrames.Text != "0" && q.labelNumFrames.Text != "", 5000);
-            Forms.Click(q, "toolStripMenuItem5");
-            Assert.True(Forms.Pump(() => Forms.Open("Converter")?.Visible == true), "converter not open");
-            var c = (Converter)Forms.Open("Converter");
-            // The output folder comes from DirectoryView, as textBoxRootDir's click opens it.
-            Forms.OnModal("DirectoryView", f =>
-            {
-                Forms.Field<TextBox>(f, "textBoxPath").Text = dir;
-                Forms.Field<Button>(f, "buttonOK").PerformClick();
-            });
-            Forms.Call(c, "textBoxRootDir_Click", c, EventArgs.Empty);
+            var (q, c) = Forms.OpenConverter(dir, clips);
+            queue = q;
             Assert.Equal(dir, c.textBoxRootDir.Text);
             Assert.Equal(dir, Forms.Field<string>(c, "rootDir"));
             return (q, c);
@@ -285,12 +273,7 @@ namespace V6.Tests
             Converter second = null;
             Assert.True(Forms.Pump(() => (second = Application.OpenForms.OfType<Converter>().LastOrDefault(f => f != first)) != null));
             string other = Directory.CreateDirectory(Path.Combine(dir, "other")).FullName;
-            Forms.OnModal("DirectoryView", f =>
-            {
-                Forms.Field<TextBox>(f, "textBoxPath").Text = other;
-                Forms.Field<Button>(f, "buttonOK").PerformClick();
-            });
-            Forms.Call(second, "textBoxRootDir_Click", second, EventArgs.Empty);
+            Forms.PickFolder(second, other);
             Assert.Equal(other, second.textBoxRootDir.Text);
             Assert.Equal(dir, first.textBoxRootDir.Text);
             Forms.Call(first, "labelX_Click", first, EventArgs.Empty);

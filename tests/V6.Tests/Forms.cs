@@ -48,6 +48,31 @@ namespace V6.Tests
             return q;
         }
 
+        /// <summary>Queue holding the clips, Converter opened from the queue's menu, output folder picked.</summary>
+        public static (MainQ, Converter) OpenConverter(string folder, params string[] clips)
+        {
+            var q = OpenQueue();
+            Pump(() => Open("Splash") == null);
+            Call(q, "listView1_DragDrop", q.listView1, new DragEventArgs(new DataObject(DataFormats.FileDrop, clips), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Pump(() => q.labelNumFrames.Text != "0" && q.labelNumFrames.Text != "", 5000);
+            Click(q, "toolStripMenuItem5");
+            Assert.True(Pump(() => Open("Converter")?.Visible == true), "converter not open");
+            var c = (Converter)Open("Converter");
+            PickFolder(c, folder);
+            return (q, c);
+        }
+
+        /// <summary>Picks the output folder in DirectoryView, which a click on textBoxRootDir opens.</summary>
+        public static void PickFolder(Converter c, string folder)
+        {
+            OnModal("DirectoryView", f =>
+            {
+                Field<TextBox>(f, "textBoxPath").Text = folder;
+                Field<Button>(f, "buttonOK").PerformClick();
+            });
+            Call(c, "textBoxRootDir_Click", c, EventArgs.Empty);
+        }
+
         /// <summary>Pumps the message loop until the condition holds or the time runs out.</summary>
         public static bool Pump(Func<bool> until, int ms = 10000)
         {

@@ -37,17 +37,7 @@ namespace V6.Tests
                 clips.Add(clip);
             }
 
-            var q = Forms.OpenQueue();
-            Forms.Call(q, "listView1_DragDrop", q.listView1, new DragEventArgs(new DataObject(DataFormats.FileDrop, clips.ToArray()), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-            Forms.Click(q, "toolStripMenuItem5");
-            var c = (Converter)Forms.Open("Converter");
-
-            Forms.OnModal("DirectoryView", f =>
-            {
-                Forms.Field<TextBox>(f, "textBoxPath").Text = outDir;
-                Forms.Field<Button>(f, "buttonOK").PerformClick();
-            });
-            Forms.Call(c, "textBoxRootDir_Click", c, EventArgs.Empty);
+            var (q, c) = Forms.OpenConverter(outDir, clips.ToArray());
 
             string wrong = null;
             Forms.OnModal("SQL", f =>
