@@ -105,8 +105,11 @@ namespace V6.Tests
             string src = Clip("o.mxf", "320x180", "25", false, "-c:v mpeg2video -pix_fmt yuv422p -b:v 10M -c:a pcm_s16le -f mxf");
             var c = Open(src, "toolStripMenuItem50");
             Forms.Field<CheckBox>(c, "checkBoxSubDir").Checked = false;
+            // Straight into a folder of its own: in the source's folder o.mxf would count as an earlier render.
+            string folder = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+            Forms.PickFolder(c, folder);
             string outDir = Render(c);
-            Assert.Equal(dir, outDir);
+            Assert.Equal(folder, outDir);
             string v = Path.Combine(outDir, "o_v1.mxf");
             Assert.Equal("mpeg2video\n320\n180", Probe(v, "stream=codec_name,width,height"));
         }

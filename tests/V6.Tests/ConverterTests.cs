@@ -94,6 +94,7 @@ namespace V6.Tests
         public void OverwriteIsAskedUnlessPreferencesAllowIt(bool overwrite, bool rendered)
         {
             var (q, c) = Open(Clip("a.mov"));
+            q.prefs.checkBoxOverwrite.Checked = false;    // as loaded from a saved "off"; the window stays unopened
             if (overwrite)
             {
                 Forms.Click(q, "preferencesToolStripMenuItem");
