@@ -1458,7 +1458,7 @@ namespace V6
                     //---------------------------------------------------------------------------------
                     //--new crop argz - NO WAV in container
 
-                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + orgNWE + "\" --clip  \"" + origName + "\" -y " + tc + " --tape " + projName + essence + " \"" + renderDir + "\\" + origName + ".dnx\"";
+                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + orgNWE + "\" --clip  \"" + origName + "\" -y " + tc + " --tape \"" + projName + "\"" + essence + " \"" + renderDir + "\\" + origName + ".dnx\"";
                     try
                     { //--2020/5/19 for current exec args
                         System.IO.StreamWriter log = File.AppendText(logFileDir + "\\" + logFileName);
@@ -1474,7 +1474,7 @@ namespace V6
                 {
                     //--new crop argz - withwav
 
-                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + orgNWE + "\" --clip  \"" + origName + "\" -y " + tc + " --tape " + projName + essence + " \"" + renderDir + "\\" + origName + ".dnx\" --wave  \"" + renderDir + "\\" + origName + ".wav\"";
+                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + orgNWE + "\" --clip  \"" + origName + "\" -y " + tc + " --tape \"" + projName + "\"" + essence + " \"" + renderDir + "\\" + origName + ".dnx\" --wave  \"" + renderDir + "\\" + origName + ".wav\"";
                     try
                     { //--2020/5/19 write current exec args
                         System.IO.StreamWriter log = File.AppendText(logFileDir + "\\" + logFileName);

@@ -724,7 +724,7 @@ namespace V6
             string profile = "copy ";
             if(labelProfile.Text == "ProRes STD")
             {
-                profile = "prores -profile:v 1 -pix_fmt yuv422p10le ";
+                profile = "prores -profile:v 2 -pix_fmt yuv422p10le ";
             }
             if(labelProfile.Text == "Proxy")
             {

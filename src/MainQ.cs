@@ -712,7 +712,7 @@ namespace V6
 
         private void listView1_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
         {
-            e.DrawText(TextFormatFlags.Left);
+            e.DrawText(TextFormatFlags.Left | TextFormatFlags.SingleLine);
         }
 
         private void panel1_MouseDown(object sender, MouseEventArgs e)

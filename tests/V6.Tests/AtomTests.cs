@@ -74,17 +74,29 @@ namespace V6.Tests
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(o), "tmp.mxf")), "tmp.mxf left");
         }
 
+        /// <summary>Sub Folder off: the clip renders straight into a folder of its own (in the source's folder the source would count as an earlier render).</summary>
+        string NoSubFolder(Converter c)
+        {
+            Forms.Field<CheckBox>(c, "checkBoxSubDir").Checked = false;
+            string folder = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+            Forms.PickFolder(c, folder);
+            return folder;
+        }
+
+        /// <summary>With Sub Folder off and the prefix left at "&lt;project name&gt;" the tape name is the clip's name, spaces and all.</summary>
         [Fact]
         public void OpAtomDnxhdWrapsVideoAndEachChannel()
         {
-            var c = Open(Clip("d.mov", "1920x1080", "25"), "toolStripMenuItem46");
+            var c = Open(Clip("d 1.mov", "1920x1080", "25"), "toolStripMenuItem46");
+            string folder = NoSubFolder(c);
             string outDir = Render(c);
-            string v = Path.Combine(outDir, "d_v1.mxf");
+            Assert.Equal(folder, outDir);
+            string v = Path.Combine(outDir, "d 1_v1.mxf");
             Assert.Equal("dnxhd\n1920\n1080\nyuv422p\n25/1", Probe(v, "stream=codec_name,width,height,pix_fmt,r_frame_rate"));
-            Assert.Equal("pcm_s16le\n48000", Probe(Path.Combine(outDir, "d_a1.mxf"), "stream=codec_name,sample_rate", "a:0"));
-            Assert.Equal("d", Probe(v, "format_tags=material_package_name"));
-            // The interim essence and wave files go once d_v1.mxf exists.
-            Assert.Empty(Directory.GetFiles(outDir, "d.*"));
+            Assert.Equal("pcm_s16le\n48000", Probe(Path.Combine(outDir, "d 1_a1.mxf"), "stream=codec_name,sample_rate", "a:0"));
+            Assert.Equal("d 1\nd 1", Probe(v, "stream_tags=reel_name:format_tags=material_package_name"));
+            // The interim essence and wave files go once d 1_v1.mxf exists.
+            Assert.Empty(Directory.GetFiles(outDir, "d 1.*"));
         }
 
         [Fact]
@@ -104,10 +116,7 @@ namespace V6.Tests
         {
             string src = Clip("o.mxf", "320x180", "25", false, "-c:v mpeg2video -pix_fmt yuv422p -b:v 10M -c:a pcm_s16le -f mxf");
             var c = Open(src, "toolStripMenuItem50");
-            Forms.Field<CheckBox>(c, "checkBoxSubDir").Checked = false;
-            // Straight into a folder of its own: in the source's folder o.mxf would count as an earlier render.
-            string folder = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
-            Forms.PickFolder(c, folder);
+            string folder = NoSubFolder(c);
             string outDir = Render(c);
             Assert.Equal(folder, outDir);
             string v = Path.Combine(outDir, "o_v1.mxf");

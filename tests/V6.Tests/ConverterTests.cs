@@ -238,7 +238,7 @@ namespace V6.Tests
         [InlineData("audioOnlyToolStripMenuItem", "a.wav", "stream=codec_name,sample_rate", "pcm_s16le\n48000", "a:0")]
         [InlineData("toolStripMenuItem85", "a-b.mov", "format=duration", "2")]
         [InlineData("edl", "S0-a.mp4", "format=duration", "0.4")]
-        [InlineData("toolStripMenuItem77", "a_QSLS.mov", "stream=codec_name", "prores")]   // Apollo ProRes STD, burn-in
+        [InlineData("toolStripMenuItem77", "a_QSLS.mov", "stream=codec_name,profile", "prores\nStandard")]   // Apollo ProRes STD, burn-in
         public void CodecPipelinesWriteTheirOutputs(string item, string output, string entries, string expected, string stream = "v:0")
         {
             var (q, c) = Open(item == "toolStripMenuItem77" ? Clip("a.mov", "-map 0:v -map 0:v -map 0:v -map 0:v -map 0:v -map 1:a -map 1:a -map 1:a -map 1:a -map 1:a") : Clip("a.mov"), Clip("b.mov"));

@@ -28,7 +28,7 @@ namespace V6.Tests
         }
 
         // Reads an mpv property as a string through the form's own libmpv delegates.
-        static string Prop(object form, string name)
+        internal static string Prop(object form, string name)
         {
             var handle = Forms.Field<object>(form, "_mpvHandle");
             var args = new object[] { handle, Encoding.UTF8.GetBytes(name + "\0"), 1, IntPtr.Zero };
@@ -288,8 +288,8 @@ namespace V6.Tests
             typeof(formPlayer).GetField("AppRoot", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(p, appRoot);
             Forms.Click(p, item);
             Assert.True(Forms.Pump(() => Prop(p, "width") == "64"), "pattern " + name + " not open");
-            Assert.Equal(appRoot + @"\calibration\" + name + ".mp4", Prop(p, "path"));
-            Assert.Equal(Prop(p, "path"), p.origFile);
+            Assert.Equal(appRoot + @"\calibration\" + name + ".mp4", p.origFile);
+            Assert.Equal(appRoot + "/calibration/" + name + ".mp4", Prop(p, "path"));
             Forms.CloseAll();
         }
 

@@ -243,6 +243,8 @@ namespace V6.Tests
 
             Assert.Equal(new[] { first, second }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n.Length).ThenBy(n => n).ToArray());
             Assert.True(File.Exists(q.listView1.Items[0].Text) && File.Exists(q.listView1.Items[1].Text));
+            q.listView1.Items[0].Selected = true;
+            Assert.True(Forms.Pump(() => PlaybackTests.Prop(q, "width") == "320"), "renamed clip not loaded");
         }
 
         [Theory]
