@@ -131,7 +131,7 @@ namespace V6
                         }
                     }
                     if (labelCodec.Text == @"OP Atom DNxHD" || labelCodec.Text == @"OP Atom XDCAM" ||
-                        labelCodec.Text == @"OP1a in")
+                        labelCodec.Text == @"OP Atom XDCAM35" || labelCodec.Text == @"OP1a in")
                     {
                         doAtom();
                     }
@@ -145,7 +145,7 @@ namespace V6
                     getArgz();
                     // This is the actual doProcess bit - we want it to kick off immediately, so no wait.
                     if (labelCodec.Text != @"OP Atom DNxHD" && labelCodec.Text != @"OP Atom XDCAM" &&
-                        labelCodec.Text != @"OP1a in" && labelCodec.Text != @"Apollo")
+                        labelCodec.Text != @"OP Atom XDCAM35" && labelCodec.Text != @"OP1a in" && labelCodec.Text != @"Apollo")
                     {
                         try
                         {
@@ -249,8 +249,6 @@ namespace V6
                         // doing uncompressed
                         if ((labelCodec.Text == @"PNG" || labelCodec.Text == @"DPX" || labelCodec.Text == @"TIFF"))
                         {
-                            // A selection that matches none of these keeps the acodec and movie
-                            // values left from an earlier clip or session.
                             if (labelAcodec.Text == @"44k 16-bit")
                             {
                                 acodec = @" -acodec pcm_s16le -ar 44100";
@@ -283,6 +281,11 @@ namespace V6
                             if (labelAcodec.Text == @"Copy")
                             {
                                 acodec = @" -acodec copy ";
+                            }
+                            if (labelAcodec.Text == @"AC3")
+                            {
+                                acodec = @" -acodec ac3 ";
+                                movie = ".ac3";
                             }
                             if (labelAcodec.Text == @"AAC")
                             {
@@ -329,8 +332,10 @@ namespace V6
                     }
                 }
             }
-            catch //while loop
+            catch (Exception ex) //while loop
             {
+                // The batch ends here; the completion handler reports the failure, not "Done!".
+                e.Result = ex.Message;
             }
         }
 
@@ -432,6 +437,7 @@ namespace V6
                             startInfo.Start();
                             error = startInfo.StandardError.ReadToEnd();
                             startInfo.WaitForExit();
+                            startInfo.Close();
                         }
                         catch
                         {
@@ -1053,12 +1059,12 @@ namespace V6
         private void bwConvert_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             labelConvertStatus.Visible = false;
-            labelLog.Text = @"Done!";
+            labelLog.Text = e.Result as string ?? @"Done!";
             labelPID.Text = @"PID";
             splitContainer1.Visible = false;
             buttonConvert.Text = @"Render New Media";
             ((MainQ) Application.OpenForms["MainQ"]).checkBoxLock.Checked = false;
-            notifyIcon1.ShowBalloonTip(100000, "V6 Conversion Status Update", "Conversions Complete",
+            notifyIcon1.ShowBalloonTip(100000, "V6 Conversion Status Update", e.Result as string ?? "Conversions Complete",
                                        ToolTipIcon.Info);
 
             Point pt = new Point();
@@ -1066,8 +1072,10 @@ namespace V6
             pt.Y = 0;
 
             // gray done item out
+            // The queue may have been emptied while the batch ran.
             int r1 = ((MainQ) Application.OpenForms["MainQ"]).listView1.Items.Count - 1;
-            ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[r1].ForeColor = Color.DarkGray;
+            if (r1 >= 0)
+                ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[r1].ForeColor = Color.DarkGray;
 
             ((MainQ) Application.OpenForms["MainQ"]).listView1.Location = pt;
         }

@@ -110,6 +110,13 @@ namespace V6
 
         private void trackBarQual_Scroll(object sender, EventArgs e)
         {
+            // Any manual quality change turns off two-pass mode first. That fires
+            // checkBox2Pass_CheckedChanged, which resets the slider when the box was checked,
+            // so the position just chosen is put back.
+            int chosen = trackBarQual.Value;
+            this.checkBox2Pass.Checked = false;
+            trackBarQual.Value = chosen;
+
             // With radioButton6 the slider maps to a bitrate-like value: ceil(v*166.66), so 15
             // gives 2500 and 30 gives 5000. Otherwise it maps to 31 - v, so 30 gives 1.
             if (radioButton6.Checked == true)
@@ -120,11 +127,6 @@ namespace V6
             {
                 this.textBoxCRF.Text = (31 - trackBarQual.Value).ToString();
             }
-
-                // Any manual quality change turns off two-pass mode. That fires
-                // checkBox2Pass_CheckedChanged, which resets the slider and CRF when the box was
-                // checked.
-                this.checkBox2Pass.Checked = false;
         }
 
         //-------------------------------------------------------------------------------
@@ -615,8 +617,8 @@ namespace V6
                 if (checkBoxPTSAudio.Checked == false)
                 {
                 // textBoxSpeed is inserted unchecked, so its text must be a number ffmpeg can
-                // parse.
-                filterString += "setpts=N/(" + this.textBoxSpeed.Text + "*TB)";
+                // parse. A speed factor below follows as a second setpts.
+                filterString += "setpts=N/(" + this.textBoxSpeed.Text + "*TB)" + (labelFactor.Text != "FPS Controlled" ? "," : "");
                 }
                 fps = this.textBoxSpeed.Text;
             }
@@ -983,6 +985,7 @@ namespace V6
                 if (wait4Exit == 1)
                 {
                     p.WaitForExit();
+                    p.Close();
                 }
 
             }
@@ -1137,7 +1140,8 @@ namespace V6
             {
                 essence = " --unc_3840 ";
             }
-            if (labelCodec.Text == "OP Atom XDCAM")
+            // XDCAM35 is encoded with the same MPEG-2 settings as XDCAM, so it takes the same flag.
+            if (labelCodec.Text == "OP Atom XDCAM" || labelCodec.Text == "OP Atom XDCAM35")
             {
                 essence = " --mpeg2lg ";
                 // This form's labelI follows the queue's for the clip being rendered.
@@ -1200,11 +1204,10 @@ namespace V6
             // filterString and filterNum are shared with getPTS. They are reset here so nothing
             // from an earlier job leaks into this command line.
             filterNum = 0;
-            // A LUT path that does not exist empties LUT, but the block below still rebuilds LUT
-            // whenever the label is not "N/A".
+            // A LUT path that does not exist empties LUT and adds no filter, as in getArgz.
             if (File.Exists(lutName) != true || labelLUT.Text == "N/A")
             { LUT = ""; }
-            if (this.labelLUT.Text != "N/A")
+            if (this.labelLUT.Text != "N/A" && File.Exists(lutName))
             {
                 Xpose = this.lutName;
                 // This drops the first two characters and turns backslashes into slashes, so
@@ -1231,7 +1234,7 @@ namespace V6
 
             if (File.Exists(curveName) != true || labelCurve.Text == "N/A")
             { CURVE = ""; }
-            if (this.labelCurve.Text != "N/A")
+            if (this.labelCurve.Text != "N/A" && File.Exists(curveName))
             {
                 Xpose = this.curveName;
                 // This uses the same drive-letter and slash rewrite as the LUT path.
@@ -1320,8 +1323,8 @@ namespace V6
             //--get orig file name to manipulate
 
             string orgFN = Path.GetFileName(cvOrigFile);
-            // The output base name uses orgNWE, which has no EDL index, while the clip and interim
-            // files use origName.
+            // orgNWE is the source name without the EDL index; the output, clip and interim files
+            // use origName, which has it.
             string orgNWE = Path.GetFileNameWithoutExtension(cvOrigFile);
             string orgPath = Path.GetDirectoryName(cvOrigFile);
 
@@ -1384,8 +1387,8 @@ namespace V6
                 { } 
 
                 // process things
-                doOPProcess("i2mx32.exe", 1);
                 onUIThread(() => labelLog.Text = "Creating wav file...");
+                doOPProcess("i2mx32.exe", 1);
                 //---------------------------------------------------------------------------------
                 //--Create ffmpeg argz for essence
                 //---------------------------------------------------------------------------------
@@ -1412,8 +1415,7 @@ namespace V6
                 }
                 if (labelCodec.Text == "OP Atom XDCAM35")
                 {
-                    // This uses the same MPEG-2 settings as XDCAM. No essence flag is set for this
-                    // codec in the code above, so the wrap gets whatever essence held before.
+                    // This uses the same MPEG-2 settings as XDCAM, and the same essence flag.
                     argz = "-threads " + threads + " -i \"" + cvOrigFile + "\" -r " + OPFPS + " -s " + imageRez + filterString + " -c:v mpeg2video -b:v 50M -q:v 1 -qmin 1 -pix_fmt yuv422p -intra -f rawvideo -y " + vframes + "\"" + renderDir + "\\" + origName + ".dnx\"";
                 }
                 if (labelCodec.Text == "OP Atom 4k")
@@ -1458,7 +1460,7 @@ namespace V6
                     //---------------------------------------------------------------------------------
                     //--new crop argz - NO WAV in container
 
-                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + orgNWE + "\" --clip  \"" + origName + "\" -y " + tc + " --tape \"" + projName + "\"" + essence + " \"" + renderDir + "\\" + origName + ".dnx\"";
+                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + origName + "\" --clip  \"" + origName + "\" -y " + tc + " --tape \"" + projName + "\"" + essence + " \"" + renderDir + "\\" + origName + ".dnx\"";
                     try
                     { //--2020/5/19 for current exec args
                         System.IO.StreamWriter log = File.AppendText(logFileDir + "\\" + logFileName);
@@ -1474,7 +1476,7 @@ namespace V6
                 {
                     //--new crop argz - withwav
 
-                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + orgNWE + "\" --clip  \"" + origName + "\" -y " + tc + " --tape \"" + projName + "\"" + essence + " \"" + renderDir + "\\" + origName + ".dnx\" --wave  \"" + renderDir + "\\" + origName + ".wav\"";
+                    argz = "-t avid --project  \"" + orgPath + "\" -f " + OPFrameRate + " -o  \"" + renderDir + "\\" + origName + "\" --clip  \"" + origName + "\" -y " + tc + " --tape \"" + projName + "\"" + essence + " \"" + renderDir + "\\" + origName + ".dnx\" --wave  \"" + renderDir + "\\" + origName + ".wav\"";
                     try
                     { //--2020/5/19 write current exec args
                         System.IO.StreamWriter log = File.AppendText(logFileDir + "\\" + logFileName);
@@ -1500,7 +1502,7 @@ namespace V6
                     }
                 }
 
-                // raw2bmx combines the .dnx and optional .wav files into MXF named from orgNWE in
+                // raw2bmx combines the .dnx and optional .wav files into MXF named from origName in
                 // renderDir.
                 exeFile = "raw2bmx.exe";
                 doProcess();
@@ -1539,7 +1541,7 @@ namespace V6
         private void checkBox2Pass_CheckedChanged(object sender, EventArgs e)
         {
             // Checking two-pass sets the slider to 30 and CRF to "1", and TwoPass = 1. Unchecking
-            // restores 15 and "15".
+            // restores 16 and "15", the slider's own 31 - v.
             if (checkBox2Pass.Checked == true)
             {
                 trackBarQual.Value = 30;
@@ -1548,7 +1550,7 @@ namespace V6
             }
             else
             {
-                trackBarQual.Value = 15;
+                trackBarQual.Value = 16;
                 this.textBoxCRF.Text = "15";
                 TwoPass = 0;
             }

@@ -251,8 +251,8 @@ namespace V6
             presetName = profileDir+ "\\" + textBoxPreset.Text;
             try
             {
-                // StreamWriter replaces any preset with the same name. Any error is swallowed, and
-                // the panel still closes and the list is rebuilt.
+                // StreamWriter replaces any preset with the same name. A name that cannot be
+                // written is reported and the panel stays open.
                 TextWriter twPr = new StreamWriter(presetName);
 
                 // One value per line. The order here is the index order that
@@ -338,8 +338,10 @@ namespace V6
                 }
                 twPr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
             panelPresets.Visible = false;
             buildProfiles();
@@ -446,9 +448,12 @@ namespace V6
                 if (i == 12)
                 {
                     textBoxCRF.Text = presKey;
-                    // The quality slider runs opposite to the value: "18" sets the slider to 12.
-                    // Only integer text parses here.
-                    trackBarQual.Value = 30 - (int.Parse(presKey));
+                    // The slider position is read back as trackBarQual_Scroll maps it: a bitrate
+                    // (rb6, index 11) is v*166.66, so 2500 sets 15; a CRF is 31 - v, so "18" sets
+                    // 13. A typed value past either end sets that end.
+                    double quality = double.Parse(presKey, System.Globalization.CultureInfo.InvariantCulture);
+                    int qual = radioButton6.Checked ? (int)Math.Round(quality / 166.66) : 31 - (int)quality;
+                    trackBarQual.Value = Math.Min(trackBarQual.Maximum, Math.Max(trackBarQual.Minimum, qual));
                 }
                 if (i == 13)
                 {

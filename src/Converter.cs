@@ -582,9 +582,7 @@ namespace V6
                 double widthInt = Math.Round(width / 2.35, 0);
                 if (labelCrop.Text == "4x3")
                 {
-                    // 4x3 divides by 0.75, which gives a height larger than the width. For
-                    // example, 1440 gives 1920. This makes cropSize negative.
-                    widthInt = Math.Round(width / .75, 0);
+                    widthInt = Math.Round(width / 1.3333, 0);
                     if (widthInt % 2 != 0)
                     {
                         widthInt = widthInt + 1;
@@ -651,9 +649,9 @@ namespace V6
                     { 
                         string aspect = labelCrop.Text;
                         // The last two characters, such as ":1", are removed. This leaves the
-                        // ratio number, for example "2.35" from "2.35:1". Labels such as "4x3" or
-                        // "16x9" will not parse here.
-                        aspect = aspect.Remove(aspect.Length - 2);
+                        // ratio number, for example "2.35" from "2.35:1". "16x9" and "4x3" stand
+                        // for their ratios, as in the crop above.
+                        aspect = aspect == "16x9" ? "1.7777" : aspect == "4x3" ? "1.3333" : aspect.Remove(aspect.Length - 2);
 
                         // Letterboxes a 1920-wide frame. For example, 2.35 gives floor(1920 /
                         // 2.35) = 817, so the padding is 263 and the top offset is 131.5.

@@ -99,6 +99,20 @@ namespace V6.Tests
             Assert.Empty(Directory.GetFiles(outDir, "d 1.*"));
         }
 
+        /// <summary>S-EDL rows cut from one source each keep their own OP-Atom files, and the interim files go.</summary>
+        [Fact]
+        public void OpAtomEdlRowsOfOneSourceKeepTheirOwnFiles()
+        {
+            string src = Clip("e.mov", "1920x1080", "25");
+            var (q, c) = Forms.OpenConverter(dir, src, src);
+            q.isEDL = 1;
+            Forms.Click(c, "toolStripMenuItem46");
+            string outDir = Render(c);
+            Assert.True(File.Exists(Path.Combine(outDir, "e_0_v1.mxf")) && File.Exists(Path.Combine(outDir, "e_1_v1.mxf")),
+                string.Join(",", Directory.GetFiles(outDir).Select(Path.GetFileName)));
+            Assert.Empty(Directory.GetFiles(outDir, "e_*.dnx"));
+        }
+
         [Fact]
         public void OpAtomXdcamWrapsIntraMpeg2()
         {
@@ -167,6 +181,7 @@ namespace V6.Tests
         [InlineData("toolStripMenuItem46", "1920x1080", "50", false, "25", " --vc3_1080p_1237 ", "dnxhd", "25/1")]
         [InlineData("toolStripMenuItem46", "1280x720", "30", true, "2997", " --vc3_720p_1252 ", "dnxhd", "30000/1001")]
         [InlineData("toolStripMenuItem51", "1920x1080", "24", false, "23976", " --mpeg2lg ", "mpeg2video", "24000/1001")]
+        [InlineData("opAtomXDCAM35ToolStripMenuItem", "1920x1080", "25", false, "25", " --mpeg2lg ", "mpeg2video", "25/1")]
         public void AtomRatesAndEssenceFollowTheSource(string item, string size, string rate, bool silent, string opRate, string essence, string codec, string wrapped)
         {
             var c = Open(Clip("r.mov", size, rate, silent), item);

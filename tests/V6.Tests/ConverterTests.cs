@@ -154,14 +154,17 @@ namespace V6.Tests
         [Theory]
         [InlineData("toolStripMenuItem13", "stream=display_aspect_ratio", "4:3")]                     // aspect 4:3
         [InlineData("toolStripMenuItem98", "format=duration", "1.25")]                                // 4/5 speed
+        [InlineData("fps+toolStripMenuItem100", "format=duration", "2.08")]                           // Set FPS 24, then 1/2 speed
         [InlineData("toolStripMenuItem48+dCI2KToolStripMenuItem", "stream=width,height", "1920\n1080")] // crop 2.35:1, DCI 2K
         public void FiltersChosenInTheMenusShowInTheOutput(string items, string entries, string expected)
         {
             var (q, c) = Open(Clip("a.mov"));
-            foreach (string item in items.Split('+')) Forms.Click(c, item);
+            foreach (string item in items.Split('+'))
+                if (item == "fps") { Forms.Field<CheckBox>(c, "checkBoxFPS").Checked = true; Forms.Field<TextBox>(c, "textBoxSpeed").Text = "24"; }
+                else Forms.Click(c, item);
             string o = Path.Combine(Render(c), "a.mp4");
             string got = Probe(o, entries).Replace("\r", "");
-            if (entries == "format=duration") Assert.InRange(double.Parse(got, System.Globalization.CultureInfo.InvariantCulture), 1.15, 1.35);
+            if (entries == "format=duration") Assert.InRange(double.Parse(got, System.Globalization.CultureInfo.InvariantCulture), double.Parse(expected, System.Globalization.CultureInfo.InvariantCulture) - 0.1, double.Parse(expected, System.Globalization.CultureInfo.InvariantCulture) + 0.1);
             else Assert.Equal(expected, got);
         }
 
@@ -235,6 +238,7 @@ namespace V6.Tests
         [InlineData("2pass", "a.mp4", "stream=codec_name", "h264")]
         [InlineData("gIFToolStripMenuItem", "a.gif", "stream=codec_name,width", "gif\n160")]
         [InlineData("toolStripMenuItem34", "a/a00000025.png", "stream=codec_name", "png")]
+        [InlineData("toolStripMenuItem41", "a/a00000025.dpx", "stream=codec_name", "dpx")]                    // DPX, AC3 sound
         [InlineData("audioOnlyToolStripMenuItem", "a.wav", "stream=codec_name,sample_rate", "pcm_s16le\n48000", "a:0")]
         [InlineData("toolStripMenuItem85", "a-b.mov", "format=duration", "2")]
         [InlineData("edl", "S0-a.mp4", "format=duration", "0.4")]
@@ -254,15 +258,45 @@ namespace V6.Tests
             else Forms.Click(c, item);
             if (item == "toolStripMenuItem77") Forms.Field<CheckBox>(c, "checkBoxBurn").Checked = true;
             if (item == "audioOnlyToolStripMenuItem") Forms.Click(c, "toolStripMenuItem43"); // 48k 16-bit
+            if (item == "toolStripMenuItem41") Forms.Click(c, "copySourceToolStripMenuItem");   // AC3
             string outDir = Render(c);
             // Image sequences go to a folder per clip under the project folder.
-            string o = Path.Combine(item == "toolStripMenuItem34" ? Path.Combine(dir, Forms.Field<TextBox>(c, "textBoxPrefix").Text) : outDir, output);
+            bool sequence = item == "toolStripMenuItem34" || item == "toolStripMenuItem41";
+            string o = Path.Combine(sequence ? Path.Combine(dir, Forms.Field<TextBox>(c, "textBoxPrefix").Text) : outDir, output);
             Assert.True(File.Exists(o), o);
-            // The sequence's sound goes beside the frames, in the chosen audio codec (AAC).
-            if (item == "toolStripMenuItem34") Assert.Equal("aac", Probe(Path.Combine(Path.GetDirectoryName(o), "audio.aac"), "stream=codec_name", "a:0"));
+            // The sequence's sound goes beside the frames, in the chosen audio codec (AAC, AC3).
+            string audio = item == "toolStripMenuItem34" ? "aac" : "ac3";
+            if (sequence) Assert.Equal(audio, Probe(Path.Combine(Path.GetDirectoryName(o), "audio." + audio), "stream=codec_name", "a:0"));
             string got = Probe(o, entries, stream).Replace("\r", "");
             if (entries == "format=duration") Assert.InRange(double.Parse(got, System.Globalization.CultureInfo.InvariantCulture), double.Parse(expected, System.Globalization.CultureInfo.InvariantCulture) - 0.1, double.Parse(expected, System.Globalization.CultureInfo.InvariantCulture) + 0.1);
             else Assert.Equal(expected, got);
+        }
+
+        /// <summary>Starts Render New Video and pumps until the batch has ended (the button reads Render New Media again).</summary>
+        static void RenderToEnd(Converter c, Action whileRendering = null)
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Forms.Call(c, "buttonConvert_Click", c, EventArgs.Empty);
+            if (whileRendering != null && Forms.Pump(() => int.TryParse(Label(c, "labelPID"), out _))) whileRendering();
+            var bw = Forms.Field<System.ComponentModel.BackgroundWorker>(c, "bwConvert");
+            Assert.True(Forms.Pump(() => !bw.IsBusy && Forms.Field<Button>(c, "buttonConvert").Text == "Render New Media", 60000));
+        }
+
+        /// <summary>A batch that fails (a width the scale cannot read) says so instead of "Done!"; one whose
+        /// queue was unlocked and cleared while it ran still puts the list back.</summary>
+        [Fact]
+        public void ABatchThatFailsOrLosesItsQueueEndsCleanly()
+        {
+            var (q, c) = Open(Clip("a.mov"));
+            Forms.Click(c, "scale1280x720ToolStripMenuItem");
+            Forms.Field<TextBox>(c, "textBoxWidth").Text = "1280p";
+            RenderToEnd(c);
+            Assert.NotEqual("Done!", Label(c, "labelLog"));
+
+            Forms.Click(c, "scaleNAToolStripMenuItem");
+            RenderToEnd(c, () => { q.checkBoxLock.Checked = false; Forms.Click(q, "clearListToolStripMenuItem"); });
+            Assert.Empty(q.listView1.Items);
+            Assert.Equal(0, q.listView1.Location.Y);
         }
 
         /// <summary>Each Converter opened from the menu takes the folder picked from its own box and closes with its x.</summary>
@@ -290,6 +324,7 @@ namespace V6.Tests
             Forms.Click(c, "scale1280x720ToolStripMenuItem");
             Forms.Click(c, "toolStripMenuItem40");            // 44k 16-bit
             Forms.Field<TextBox>(c, "textBoxBlur").Text = "-2.5";
+            Forms.Field<RadioButton>(c, "radioButton6").Checked = true;    // Bitrate: the slider's 16 gives 2667
             Forms.Click(c, "savePresetToolStripMenuItem");
             Assert.True(Forms.Field<Panel>(c, "panelPresets").Visible);
             string name = "p" + Path.GetFileName(dir);
@@ -300,12 +335,16 @@ namespace V6.Tests
 
             Forms.Click(c, "h264ToolStripMenuItem");
             Forms.Click(c, "scaleNAToolStripMenuItem");
+            Forms.Field<RadioButton>(c, "radioButton5").Checked = true;
+            Forms.Field<TrackBar>(c, "trackBarQual").Value = 5;
             var menu = Forms.Field<ContextMenuStrip>(c, "mnuContext");
             ToolStripItem it = null;
             foreach (ToolStripItem i in menu.Items) if (i.Text == name) it = i;
             Forms.Call(c, "mnuContext_ItemClicked", menu, new ToolStripItemClickedEventArgs(it));
-            Assert.Equal(new[] { "ProRes", "4:2:2 LT", "2.35:1", "1280x720", "44k 16-bit", "-2.5" },
-                new[] { Label(c, "labelCodec"), Label(c, "labelProfile"), Label(c, "labelAspect"), Label(c, "labelScale"), Label(c, "labelAcodec"), Forms.Field<TextBox>(c, "textBoxBlur").Text });
+            Assert.Equal(new[] { "ProRes", "4:2:2 LT", "2.35:1", "1280x720", "44k 16-bit", "-2.5", "2667", "16" },
+                new[] { Label(c, "labelCodec"), Label(c, "labelProfile"), Label(c, "labelAspect"), Label(c, "labelScale"), Label(c, "labelAcodec"), Forms.Field<TextBox>(c, "textBoxBlur").Text,
+                    Forms.Field<TextBox>(c, "textBoxCRF").Text, Forms.Field<TrackBar>(c, "trackBarQual").Value.ToString() });
+            Assert.True(Forms.Field<RadioButton>(c, "radioButton6").Checked);
 
             var combo = Forms.Field<ComboBox>(c, "comboBox1");
             combo.SelectedItem = name;
