@@ -281,9 +281,9 @@ namespace V6
 
         public Stream GetThumbData(string inputFile, string dcRawExe)
         {
-            argz     = "-c -e -T -h -w -o 1 \"" + origFile + "\"";
+            argz     = "-c -e -T -h -w -o 1 \"" + inputFile + "\"";
             Process p   = new Process();
-            p.StartInfo.FileName            = exeFile;
+            p.StartInfo.FileName            = dcRawExe;
             p.StartInfo.Arguments           = argz;
             p.StartInfo.UseShellExecute     = false;
             p.StartInfo.CreateNoWindow      = true;
@@ -292,10 +292,13 @@ namespace V6
             p.Start();
             PID = p.Id;
             // The tool's stdout is read as one image and re-encoded as TIFF. The returned stream
-            // is left positioned at its end after Save.
+            // is rewound after Save, so the caller reads it from the start.
             Image  img     = Image.FromStream(p.StandardOutput.BaseStream);
             Stream outStream = new MemoryStream();
             img.Save(outStream, System.Drawing.Imaging.ImageFormat.Tiff);
+            img.Dispose();
+            p.Dispose();
+            outStream.Position = 0;
             return outStream;
         }
 
@@ -394,11 +397,11 @@ namespace V6
             listView1.Location  = p;
             labelTitle.Focus();
             playList            = false;
-            // The list is reset to its first item even when no player exists.
+            // The list is reset to its first item and unlocked even when no player exists.
             if (listView1.Items.Count != 0) listView1.Items[0].Selected = true;
+            checkBoxLock.Checked = false;
             if (_mpvHandle == IntPtr.Zero) return;
             DoMpvCommand(new[] { "stop" });
-            checkBoxLock.Checked = false;
         }
 
         private void removeSelectedFromListToolStripMenuItem_Click(object sender, EventArgs e)
@@ -516,6 +519,8 @@ namespace V6
                 IntPtr result = IntPtr.Zero;
                 _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("playback-time"), 1, ref result);
                 label1.Text = Marshal.PtrToStringAnsi(result);
+                _mpvFree(result);
+                result = IntPtr.Zero;
                 _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("eof-reached"), 1, ref result);
                 label4.Text = Marshal.PtrToStringAnsi(result);
                 _mpvFree(result);
@@ -597,6 +602,8 @@ namespace V6
 
         private void checkBoxLock_CheckedChanged(object sender, EventArgs e)
         {
+            // The image being replaced is released, and with it its file.
+            if (checkBoxLock.BackgroundImage != null) checkBoxLock.BackgroundImage.Dispose();
             if (checkBoxLock.Checked)
                 checkBoxLock.BackgroundImage = Image.FromFile("images/lock.png");
             else
@@ -695,7 +702,7 @@ namespace V6
                 error = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
             }
-            catch { }
+            catch (Exception ex) { error = ex.Message; }
             FormClipInfo fci = new FormClipInfo(error, origFile);
             fci.Show();
         }
@@ -718,7 +725,7 @@ namespace V6
                 error = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
             }
-            catch { }
+            catch (Exception ex) { error = ex.Message; }
             FormClipInfo fci = new FormClipInfo(error, origFile);
             fci.Show();
         }
@@ -762,7 +769,8 @@ namespace V6
             int fileIndex = listView1.Items.Count;
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             listView1.BackgroundImage = null;
-            listView1.Columns.Add("Media Pool", -2);
+            // Only a list with no header gets one, so repeated drops keep one column.
+            if (listView1.Columns.Count == 0) listView1.Columns.Add("Media Pool", -2);
             for (; x != FileList.Length; x++)
             {
                 origFile   = FileList[x];

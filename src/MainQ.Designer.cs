@@ -730,7 +730,7 @@ namespace V6
             this.labelTS.Location = new Point(170, 73);
             this.labelTS.Name = "labelTS";
             this.labelTS.Size = new Size(110, 19);
-            this.labelTS.Text = "yy_M_d_h_m_s";
+            this.labelTS.Text = "yy_M_d_H_m_s";
             this.labelTS.TextAlign = ContentAlignment.MiddleCenter;
             this.toolTip1.SetToolTip(this.labelTS, "Timestamp format (file modified date) - click to change");
             this.labelTS.Click += new EventHandler(this.labelTS_Click);
@@ -755,37 +755,37 @@ namespace V6
             // toolStripMenuItem6
             // 
             this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            this.toolStripMenuItem6.Text = "yy_M_d_h_m_s";
+            this.toolStripMenuItem6.Text = "yy_M_d_H_m_s";
             this.toolStripMenuItem6.Click += new EventHandler(this.toolStripMenuItem6_Click);
             // 
             // toolStripMenuItem7
             // 
             this.toolStripMenuItem7.Name = "toolStripMenuItem7";
-            this.toolStripMenuItem7.Text = "yy-M-d-h-m-s";
+            this.toolStripMenuItem7.Text = "yy-M-d-H-m-s";
             this.toolStripMenuItem7.Click += new EventHandler(this.toolStripMenuItem7_Click);
             // 
             // toolStripMenuItem8
             // 
             this.toolStripMenuItem8.Name = "toolStripMenuItem8";
-            this.toolStripMenuItem8.Text = "yyMdhms";
+            this.toolStripMenuItem8.Text = "yyMdHms";
             this.toolStripMenuItem8.Click += new EventHandler(this.toolStripMenuItem8_Click);
             // 
             // toolStripMenuItem10
             // 
             this.toolStripMenuItem10.Name = "toolStripMenuItem10";
-            this.toolStripMenuItem10.Text = "M_d_h_m_s";
+            this.toolStripMenuItem10.Text = "M_d_H_m_s";
             this.toolStripMenuItem10.Click += new EventHandler(this.toolStripMenuItem10_Click);
             // 
             // toolStripMenuItem11
             // 
             this.toolStripMenuItem11.Name = "toolStripMenuItem11";
-            this.toolStripMenuItem11.Text = "M-d-h-m-s";
+            this.toolStripMenuItem11.Text = "M-d-H-m-s";
             this.toolStripMenuItem11.Click += new EventHandler(this.toolStripMenuItem11_Click);
             // 
             // toolStripMenuItem12
             // 
             this.toolStripMenuItem12.Name = "toolStripMenuItem12";
-            this.toolStripMenuItem12.Text = "Mdhms";
+            this.toolStripMenuItem12.Text = "MdHms";
             this.toolStripMenuItem12.Click += new EventHandler(this.toolStripMenuItem12_Click);
             // 
             // label35

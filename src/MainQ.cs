@@ -318,10 +318,11 @@ namespace V6
             if (m.Msg == 0x84)
             {
                 // WM_NCHITTEST packs the cursor's screen position into LParam, with x in the low
-                // 16 bits and y in the high 16 bits. It is converted to client coordinates so it
-                // can be compared against ClientSize.
-                int x = (int)(m.LParam.ToInt64() & 0xFFFF);
-                int y = (int)((m.LParam.ToInt64() & 0xFFFF0000) >> 16);
+                // 16 bits and y in the high 16 bits, each signed (negative on a monitor left of or
+                // above the primary one). It is converted to client coordinates so it can be
+                // compared against ClientSize.
+                int x = (short)(m.LParam.ToInt64() & 0xFFFF);
+                int y = (short)((m.LParam.ToInt64() & 0xFFFF0000) >> 16);
                 Point pt = PointToClient(new Point(x, y));
                 Size clientSize = ClientSize;
 
@@ -398,7 +399,7 @@ namespace V6
             // instead of the one with focus. Returning true consumes the original message.
             if (m.Msg == 0x20A)
             {
-                IntPtr hWnd = WindowFromPoint(new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16));
+                IntPtr hWnd = WindowFromPoint(new Point((short)(m.LParam.ToInt32() & 0xffff), m.LParam.ToInt32() >> 16));
                 // Requiring a different window from the target stops the message from being
                 // re-sent to itself. Control.FromHandle limits forwarding to windows of this
                 // process.
@@ -546,13 +547,20 @@ namespace V6
 
         private void MainQ_Load(object sender, EventArgs e)
         {
+            // Settings saved by an earlier version are carried over once, on the first start of
+            // this version, before any of them is read.
+            if (V6.Properties.Settings.Default.upgradeRequired)
+            {
+                V6.Properties.Settings.Default.Upgrade();
+                V6.Properties.Settings.Default.upgradeRequired = false;
+                V6.Properties.Settings.Default.Save();
+            }
+
             this.Location = V6.Properties.Settings.Default.myLoc;
             this.Width = V6.Properties.Settings.Default.mainWid;
             this.Height = V6.Properties.Settings.Default.mainHei;
             this.splitContainer1.SplitterDistance = V6.Properties.Settings.Default.mainSplitter;
             this.SetStyle(ControlStyles.ResizeRedraw, true);
-
-            V6.Properties.Settings.Default.Upgrade();
 
             ver = "6.2.30";
 
@@ -648,6 +656,8 @@ namespace V6
             pictureBox1.Visible = false;
             this.listView1.BackgroundImage = null;
 
+            // The new list gets one header, in place of those of the list it replaces.
+            listView1.Columns.Clear();
             listView1.Columns.Add("Media Pool", -2);
 
             timerSeconds.Enabled = true;
@@ -687,8 +697,9 @@ namespace V6
         private void listView1_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
         {
             using (StringFormat sf = new StringFormat())
+            using (Font font = new Font("Tahoma", 8))
             {
-                e.Graphics.DrawString(e.Header.Text, new Font("Tahoma", 8), new SolidBrush(Color.White), e.Bounds.X + 2, 6);
+                e.Graphics.DrawString(e.Header.Text, font, Brushes.White, e.Bounds.X + 2, 6);
             }
         }
         /// <summary>
@@ -759,7 +770,8 @@ namespace V6
 
         /// <summary>
         /// Cancellation is only requested when the worker is busy. The process with the stored PID
-        /// is also killed so the worker's blocking call can end.
+        /// is also killed so the worker's blocking call can end; there is none to kill when it has
+        /// already exited or PID was never set.
         /// </summary>
         public void closeClip()
         {
@@ -767,7 +779,8 @@ namespace V6
             {
                 backgroundWorkerMPV.CancelAsync();
                 Process P;
-                P = Process.GetProcessById(PID);
+                try { P = (PID != 0) ? Process.GetProcessById(PID) : null; }
+                catch (ArgumentException) { P = null; }
                 if (P != null) P.Kill();
             }
         }

@@ -197,5 +197,13 @@ namespace V6.Properties
             get { return ((int)(this["threads"])); }
             set { this["threads"] = value; }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool upgradeRequired
+        {
+            get { return ((bool)(this["upgradeRequired"])); }
+            set { this["upgradeRequired"] = value; }
+        }
     }
 }

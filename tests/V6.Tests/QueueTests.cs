@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -102,6 +103,12 @@ namespace V6.Tests
             Assert.Equal("1", Text(q, "labelChannels"));
             Assert.Equal("16-235", Text(q, "labelLumaRange"));
             Assert.Equal("01:02:03:04", q.labelTC.Text);
+
+            // A second pick replaces the list under the one header.
+            AnswerDialog(Clip("notc.mp4"));
+            Forms.Click(q, "toolStripMenuItem2");
+            Assert.Equal(new[] { Clip("notc.mp4") }, Items(q));
+            Assert.Equal(new[] { "Media Pool" }, q.listView1.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToArray());
         }
 
         [Theory]
@@ -191,7 +198,7 @@ namespace V6.Tests
         public void ImportSedlListsClipsWithTheirMarks()
         {
             string sedl = Path.Combine(Clips, "cut.sedl");
-            File.WriteAllLines(sedl, new[] { Clip("tc.mov") + ",00:00:00.20,00:00:01.50", Clip("notc.mp4") + ",00:00:00.00,00:00:00.80" });
+            File.WriteAllLines(sedl, new[] { Clip("tc.mov") + ",00:00:00.20,00:00:01.50", "", Clip("notc.mp4") + ",00:00:00.00,00:00:00.80" });
             var q = Open();
             AnswerDialog(sedl);
             Forms.Click(q, "importSEDLToolStripMenuItem");
@@ -213,11 +220,11 @@ namespace V6.Tests
 
         [Theory]
         [InlineData(true, false, false, false, null, "P_a.mov", "P_b.mov")]
-        [InlineData(false, true, false, false, null, "24_3_5_2_7_9-a.mov", "24_3_5_2_7_9-b.mov")]
-        [InlineData(false, true, false, false, "toolStripMenuItem8", "2435279-a.mov", "2435279-b.mov")]
+        [InlineData(false, true, false, false, null, "24_3_5_14_7_9-a.mov", "24_3_5_14_7_9-b.mov")]
+        [InlineData(false, true, false, false, "toolStripMenuItem8", "24351479-a.mov", "24351479-b.mov")]
         [InlineData(false, false, true, false, null, "7-a.mov", "8-b.mov")]
         [InlineData(false, false, true, true, null, "7.mov", "8.mov")]
-        [InlineData(true, true, true, true, null, "P_24_3_5_2_7_97.mov", "P_24_3_5_2_7_98.mov")]
+        [InlineData(true, true, true, true, null, "P_24_3_5_14_7_97.mov", "P_24_3_5_14_7_98.mov")]
         public void RenameBuildsNamesFromTheChosenParts(bool prefix, bool stamp, bool reseq, bool drop, string pattern, string first, string second)
         {
             string dir = Path.Combine(Clips, "rename" + Guid.NewGuid().ToString("N"));
@@ -248,14 +255,17 @@ namespace V6.Tests
         }
 
         [Theory]
-        [InlineData(false, false, "Please select at least one check box to continue...")]
-        [InlineData(true, true, "Please select timestamp or simple reseq, or uncheck drop filename to continue...")]
-        public void RenameRefusesChoicesThatKeepOrCollideNames(bool prefix, bool drop, string message)
+        [InlineData(false, false, false, "1", "Please select at least one check box to continue...")]
+        [InlineData(true, false, true, "1", "Please select timestamp or simple reseq, or uncheck drop filename to continue...")]
+        [InlineData(false, true, false, "x", "Please enter a whole number to start the sequence...")]
+        public void RenameRefusesChoicesThatKeepOrCollideNames(bool prefix, bool reseq, bool drop, string start, string message)
         {
             var q = Open();
             Drop(q, "listView1_DragDrop", Clip("tc.mov"));
             Forms.Click(q, "toolStripMenuItem9");
             Forms.Field<CheckBox>(q, "checkBoxRename").Checked = prefix;
+            Forms.Field<CheckBox>(q, "checkBoxReSeq").Checked = reseq;
+            Forms.Field<TextBox>(q, "textBoxSimple").Text = start;
             Forms.Field<CheckBox>(q, "checkBoxDrop").Checked = drop;
             Forms.Field<Button>(q, "button1").PerformClick();
             var shown = AnswerMessage();
@@ -297,6 +307,43 @@ namespace V6.Tests
             Forms.Field<Button>(q, "buttonPrev").PerformClick();
             Forms.Field<Button>(q, "buttonNext").PerformClick();
             Assert.Equal("160x90", q.labelRez1.Text);
+        }
+
+        [Fact]
+        public void TrackbarDragSeeksWhereTheDecimalSeparatorIsAComma()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var q = Open();
+                Drop(q, "listView1_DragDrop", Clip("tc.mov"));
+                Assert.True(Forms.Pump(() => PlaybackTests.Prop(q, "width") == "320"), "clip not loaded");
+                Forms.Call(q, "trackBar1_MouseDown", q.trackBar1, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                q.trackBar1.Value = 30;
+                Assert.True(Forms.Pump(() => PlaybackTests.Prop(q, "time-pos")?.StartsWith("1.2") == true), "no seek to 1.2 s");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ThumbnailComesFromTheGivenFileThroughTheGivenTool()
+        {
+            string image = Path.Combine(Clips, "thumb.png");
+            Ffmpeg("-f lavfi -i testsrc=s=64x48 -frames:v 1", image);
+            // Stands in for the raw decoder: writes the file it is given to stdout.
+            string tool = Path.Combine(Clips, "thumbtool");
+            File.WriteAllText(tool, "#!/bin/sh\nexec cat \"$8\"\n");
+            Forms.Run("chmod", "+x \"" + tool + "\"");
+            var q = Open();
+            Stream tiff = q.GetThumbData(image, tool);
+            Assert.Equal("II*", Encoding.ASCII.GetString(new BinaryReader(tiff).ReadBytes(3)));
+            tiff.Position = 0;
+            using (Image thumb = Image.FromStream(tiff))
+                Assert.Equal(new Size(64, 48), thumb.Size);
         }
 
         [Theory]
