@@ -216,6 +216,8 @@ namespace V6
 
         private void buttonConvert_Click(object sender, EventArgs e)//Convert
         {
+            // The worker runs one render at a time; a click while it runs does nothing.
+            if (bwRender.IsBusy) return;
             // Artwork is required before rendering. File.Exists returns false for a null path, so
             // the warning also shows when no image has been chosen yet.
             if (!File.Exists(artFile))
@@ -241,8 +243,6 @@ namespace V6
                         labelConvertStatus.Visible = true;
 
                         bwRender.RunWorkerAsync();
-
-                        labelConvertStatus.Visible = false;
                 }
                 labelTitle.Focus();
             }
@@ -376,12 +376,20 @@ namespace V6
         }
 
         /// <summary>
-        /// Runs on the UI thread when the render worker finishes. It shows READY and clears the
+        /// Runs on the UI thread when the render worker finishes. It shows READY when the encoder
+        /// exited with 0, else what the encoder wrote (or why it did not start), and clears the
         /// process id shown to the user.
         /// </summary>
         private void bwRender_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            labelReady.Visible = true;
+            if (e.Error == null && Equals(e.Result, 0))
+            {
+                labelReady.Visible = true;
+            }
+            else
+            {
+                MessageBox.Show(error);
+            }
             labelConvertStatus.Visible = false;
             labelPID.Text = "PID";
         }
@@ -410,9 +418,13 @@ namespace V6
                 Invoke(new MethodInvoker(() => labelPID.Text = PID.ToString()));
 
                 error = dbx.StandardError.ReadToEnd();
+                dbx.WaitForExit();
+                e.Result = dbx.ExitCode;
+                dbx.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                error = ex.Message;
             }
         }
 
@@ -456,6 +468,7 @@ namespace V6
 
         private void button2_Click(object sender, EventArgs e)
         {
+            if (bwRender.IsBusy) return;
 
             if (!File.Exists(artFile))
             {
@@ -480,8 +493,6 @@ namespace V6
                     labelConvertStatus.Visible = true;
 
                     bwRender.RunWorkerAsync();
-
-                    labelConvertStatus.Visible = false;
                 }
                 labelTitle.Focus();
             }
@@ -672,7 +683,14 @@ namespace V6
             if (fileBrowser.ShowDialog() == DialogResult.OK)
             {
                 artFile = fileBrowser.FileName;
-                pictureBox1.Load(artFile);
+                // As with a drop, a file that cannot be shown as an image is kept but not shown.
+                try
+                {
+                    pictureBox1.Load(artFile);
+                }
+                catch
+                {
+                }
             }
             labelTitle.Focus();
         }

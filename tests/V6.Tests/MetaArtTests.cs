@@ -28,7 +28,7 @@ namespace V6.Tests
             Forms.Call(m, handler, Forms.Field<Control>(m, control),
                 new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
 
-        /// <summary>Answers the next save dialog with the given file name, as typing it and pressing Save does.</summary>
+        /// <summary>Answers the next file dialog with the given file name, as typing it and pressing Save or Open does.</summary>
         static void AnswerSave(string file) => Forms.OnModal("DialogForm", f =>
         {
             var dlg = Forms.Field<FileDialog>(f, "owner");
@@ -74,6 +74,64 @@ namespace V6.Tests
                 foreach (string tag in new[] { "album=Live \"Quoted\" Album", "title=Don't Stop", "artist=The Artist", "composer=Ann Composer",
                     "genre=Jazz", "track=7", "date=2024", "copyright=(c) 2024 V6", "comment=He said \"hi\"" })
                     Assert.Contains("TAG:" + tag, probe);
+            m.Close();
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void RenderClickWhileRenderingDoesNothingAndTheNextClickRendersAgain()
+        {
+            string dir = TempDir();
+            string wav = Path.Combine(dir, "long.wav"), art = Path.Combine(dir, "art.png"), first = Path.Combine(dir, "1.mp3"), second = Path.Combine(dir, "2.mp3");
+            Forms.Run("ffmpeg", "-v error -y -f lavfi -i sine=duration=120 \"" + wav + "\"");
+            Forms.Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=64x48:duration=1 -frames:v 1 \"" + art + "\"");
+            var m = OpenMetaArt();
+            Drop(m, "labelFileName_DragDrop", "labelFileName", wav);
+            Drop(m, "pictureBox1_DragDrop", "pictureBox1", art);
+            var worker = Forms.Field<BackgroundWorker>(m, "bwRender");
+
+            AnswerSave(first);
+            Forms.Field<Button>(m, "button2").PerformClick();
+            AnswerSave(second);
+            Forms.Field<Button>(m, "button2").PerformClick();
+            Assert.True(Forms.Pump(() => File.Exists(first) && !worker.IsBusy, 30000), "no render");
+            Assert.False(File.Exists(second));
+            // The answer still waiting goes to the dialog of the next click.
+            Forms.Field<Button>(m, "button2").PerformClick();
+            Assert.True(Forms.Pump(() => File.Exists(second) && !worker.IsBusy, 30000), "no second render");
+            m.Close();
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void RenderWithoutAudioFileShowsTheEncoderErrorInsteadOfReady()
+        {
+            string dir = TempDir(), art = Path.Combine(dir, "art.png"), output = Path.Combine(dir, "out.m4a");
+            Forms.Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=64x48:duration=1 -frames:v 1 \"" + art + "\"");
+            var m = OpenMetaArt();
+            Drop(m, "pictureBox1_DragDrop", "pictureBox1", art);
+            string shown = null;
+            AnswerSave(output);
+            Forms.OnModal("MessageBox", f => { shown = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f); f.Close(); });
+            Forms.Field<Button>(m, "buttonConvert").PerformClick();
+            Assert.True(Forms.Pump(() => shown != null, 20000), "no error shown");
+            Assert.Contains("No such file or directory", shown);
+            Assert.False(Forms.Field<Label>(m, "labelReady").Visible);
+            Assert.False(File.Exists(output));
+            m.Close();
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ArtworkChosenThatIsNoImageIsKeptWithoutPreview()
+        {
+            string dir = TempDir(), notes = Path.Combine(dir, "notes.txt");
+            File.WriteAllText(notes, "not an image");
+            var m = OpenMetaArt();
+            AnswerSave(notes);
+            Forms.Field<Button>(m, "button4").PerformClick();
+            Assert.Equal(notes, Forms.Field<string>(m, "artFile"));
+            Assert.Null(Forms.Field<PictureBox>(m, "pictureBox1").Image);
             m.Close();
             Directory.Delete(dir, true);
         }
