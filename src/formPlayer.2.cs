@@ -209,7 +209,7 @@ namespace V6
         {
             if (frm.Visible)
             {
-                frm.Width = this.Width; // resize info window if it's open without spilling it
+                frm.Width = this.Width - 200; // resize info window if it's open without spilling it
                 frm.Height = this.Height - 86;
             }
             if(titler.Visible)
@@ -352,7 +352,7 @@ namespace V6
         {
             if (_mpvHandle == IntPtr.Zero) return;
             var data = GetUtf8Bytes("eng");
-            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("aid"), 1, ref data);
+            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("alang"), 1, ref data);
         }
 
         private void clearSelectionsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -419,9 +419,8 @@ namespace V6
                     // in seconds. For example, frame 250 at 25 fps seeks to 10.
                     tbOut = System.Int32.Parse(textBoxFM.Text);             // textBoxFM is zero_based!
                     double seconds = tbOut / frameRate;
-                    if (_mpvHandle == IntPtr.Zero) return;
                     // en-US formatting gives mpv a "." decimal point whatever the system culture.
-                    DoMpvCommand("seek", seconds.ToString(new CultureInfo("en-US")), "absolute");
+                    if (_mpvHandle != IntPtr.Zero) DoMpvCommand("seek", seconds.ToString(new CultureInfo("en-US")), "absolute");
                 }
                 catch
                 {
@@ -555,6 +554,7 @@ namespace V6
                 // window shows whichever of the two ran last.
                 error = p.StandardOutput.ReadToEnd();           //read the output of exif tool
                 p.WaitForExit();
+                p.Close();
             }
             catch
             {

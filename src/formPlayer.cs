@@ -49,9 +49,10 @@ namespace V6
             if (m.Msg == 0x84)
             {  // Trap WM_NCHITTEST
                 // LParam packs the screen cursor position, with x in the low word and y in the
-                // high word.
-                int LWORD = ((int)(long)m.LParam & 0xFFFF);
-                int HIWORD = (int)(((long)m.LParam & 0xFFFF0000L) >> 16);
+                // high word. Each is signed: a monitor left of or above the primary one gives
+                // negative coordinates.
+                int LWORD = (short)((long)m.LParam & 0xFFFF);
+                int HIWORD = (short)(((long)m.LParam & 0xFFFF0000L) >> 16);
                 Point pos = new Point(LWORD, HIWORD);
                 // The grip tests below compare against ClientSize, so the point must be in client
                 // coordinates.
@@ -547,10 +548,10 @@ namespace V6
                     // trackbar gets 62.
                     double mul = (double.Parse(label1.Text, CultureInfo.InvariantCulture)) * frameRate;
                     label2.Text = Math.Floor(mul).ToString();
-                    // Value is assigned before Maximum is refreshed. A value above the current
-                    // Maximum throws ArgumentOutOfRangeException, and the catch then ends the tick
-                    // with label5 and Maximum unchanged.
-                    trackBar1.Value = (int)mul;
+                    // Maximum is refreshed below and can still be short of the position, e.g. for
+                    // a test pattern, which opens without loadFile reading its duration. A Value
+                    // above Maximum throws and would end the tick, so it is held to Maximum.
+                    trackBar1.Value = (int)Math.Min(mul, trackBar1.Maximum);
                 }
 
                 // label4 holds the duration text read in loadFile. For example, 10.0 s at 23.976
@@ -592,11 +593,14 @@ namespace V6
                 label3.Text = Marshal.PtrToStringAnsi(ptr);
                 _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("duration"), MpvFormatString, ref ptr);
                 label4.Text = Marshal.PtrToStringAnsi(ptr);
+                // A failed read leaves ptr as it was, so the size must not find the duration there.
+                ptr = IntPtr.Zero;
                 _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("width"), MpvFormatString, ref ptr);
 
                 string property = Marshal.PtrToStringAnsi(ptr);
-                // If the width or height query throws, frameWidth and frameHeight keep the
-                // previous clip's values, or 0 before any clip. The window is then sized from
+                // If the width or height query throws (no picture, or mpv has not opened the file
+                // yet), frameWidth and frameHeight keep what getFileInfo read for this clip, or the
+                // previous clip's values when it found no size. The window is then sized from
                 // those values.
                 frameWidth = double.Parse(property);
                 _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("height"), MpvFormatString, ref ptr);
@@ -607,13 +611,16 @@ namespace V6
                 // value.
                 double mul3 = (double.Parse(label1.Text, CultureInfo.InvariantCulture)) * frameRate;
                 label2.Text = Math.Floor(mul3).ToString();
-                trackBar1.Value = (int)mul3;
+                trackBar1.Value = (int)Math.Min(mul3, trackBar1.Maximum);
                 numFrames = (double.Parse(label4.Text, CultureInfo.InvariantCulture)) * frameRate;
                 label5.Text = Math.Round(numFrames, 0).ToString();
                 trackBar1.Maximum = (int)numFrames;
-
+            }
+            catch { };
+            try
+            {
                 // Saved picture, volume and level settings are applied only when saveSettings is
-                // 1. Otherwise mpv keeps its own defaults.
+                // 1, whether or not the reads above failed. Otherwise mpv keeps its own defaults.
                 if (Settings.Default.saveSettings == 1)
                 {
 
@@ -652,7 +659,8 @@ namespace V6
                 loc.Y = 0;
                 this.Location = loc;
             }
-            else
+            // With no picture size known (an audio file opened first) the window keeps its size.
+            else if (frameWidth > 0)
             {
                 // The picture size is increased by 4px in width and 86px in height for the frame
                 // and controls. The three width ranges cover every whole-pixel width once. For

@@ -263,6 +263,26 @@ namespace V6.Tests
         }
 
         [Fact]
+        public void PlayerAppliesSavedSettingsWhenAReadFailsDuringLoad()
+        {
+            // The load puts the trackbar at the old position at the new rate: 1.6 s at 50 fps is 80, past
+            // the 25 fps clip's end at 50, which threw before the saved settings were applied.
+            var p = PlayerWith(Clip("f1.mp4"), out var q);
+            p.SetTime(1.6);
+            Assert.True(Forms.Pump(() => Text(p, "label1").StartsWith("1.6")), "position not read");
+            Forms.Field<adjustments>(p, "adj").textBoxSat.Text = "-50";
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(MainQ).Assembly.GetType("V6.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["saveSettings"] = 1;
+            try
+            {
+                Forms.Call(p, "formPlayer_DragDrop", p, Drop(Clip("f50.mp4", "testsrc=size=160x120:rate=50:duration=2")));
+                Assert.Equal(-50.0, Num(p, "saturation"));
+            }
+            finally { settings["saveSettings"] = 0; }
+            Forms.CloseAll();
+        }
+
+        [Fact]
         public void PlayerFollowsTheMouseOnlyWhileTheLeftButtonIsHeld()
         {
             var p = PlayerFromQueue(out var q);
