@@ -168,6 +168,19 @@ namespace V6.Tests
             else Assert.Equal(expected, got);
         }
 
+        /// <summary>DNxHD 4:2:2 with the 16x9 crop leaves a 16:9 picture whole: no bars at the top.</summary>
+        [Fact]
+        public void DnxhdSixteenByNineCropLeavesA169PictureWhole()
+        {
+            var (q, c) = Open(Clip("a.mov", "-s 1920x1080"));
+            Forms.Click(c, "dNxHDHQ8ToolStripMenuItem");
+            Forms.Click(c, "toolStripMenuItem27");            // crop 16x9
+            string o = Path.Combine(Render(c), "a.mov");
+            string raw = Path.Combine(dir, "top.gray");
+            Forms.Run("ffmpeg", "-v error -i \"" + o + "\" -frames:v 1 -vf crop=iw:16:0:0 -f rawvideo -pix_fmt gray -y \"" + raw + "\"");
+            Assert.True(File.ReadAllBytes(raw).Average(b => (double)b) > 40, "bars at the top");
+        }
+
         /// <summary>Burn Timecode draws white figures at the bottom of the picture.</summary>
         [Fact]
         public void BurnInDrawsTheTimecode()
