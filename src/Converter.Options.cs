@@ -1388,7 +1388,7 @@ namespace V6
 
                 // process things
                 onUIThread(() => labelLog.Text = "Creating wav file...");
-                doOPProcess("i2mx32.exe", 1);
+                doOPProcess("ffmpeg.exe", 1);
                 //---------------------------------------------------------------------------------
                 //--Create ffmpeg argz for essence
                 //---------------------------------------------------------------------------------
@@ -1436,7 +1436,7 @@ namespace V6
 
                 // process things
             
-                doOPProcess("i2mx32.exe" , 1); 
+                doOPProcess("ffmpeg.exe" , 1); 
                 
                 //---------------------------------------------------------------------------------
                 //---End video extraction -----------------------------------------------------

@@ -723,7 +723,7 @@ namespace V6
         private void doApollo()
         {
             filterString = "";
-            exeFile = "i2mx32.exe";
+            exeFile = "ffmpeg.exe";
             // The trailing space lets " -c:a" follow directly. Any profile other than ProRes STD
             // or Proxy (for example "Unwrap") keeps stream copy.
             string profile = "copy ";
@@ -804,7 +804,7 @@ namespace V6
             // Audio is extracted to .aac first because the meta file written below names that file
             // for tsMuxeR.
             argz = "-threads " + threads + " -i \"" + cvOrigFile + "\" -vn " + acodec + " -y \"" + renderDir + "\\" + shortFileName + ".aac\"";
-            exeFile = "i2mx32.exe";
+            exeFile = "ffmpeg.exe";
             doProcess();
             string CLIP1 = renderDir + "\\" + shortFileName + ".m2ts";
             string CLIPa = renderDir + "\\" + shortFileName + ".aac";

@@ -153,7 +153,7 @@ namespace V6
                                                 {
                                                     StartInfo =
                                                         {
-                                                            FileName = "i2mx32.exe",
+                                                            FileName = "ffmpeg.exe",
                                                             Arguments = argz,
                                                             UseShellExecute = false,
                                                             CreateNoWindow = true,
@@ -304,7 +304,7 @@ namespace V6
                             }
                             argz = @"-threads 4 -i """ + cvOrigFile + @""" -vn " + acodec + @" -y """ +
                                    renderDir + "\\" + "audio" + movie + @"""";
-                            exeFile = "i2mx32.exe";
+                            exeFile = "ffmpeg.exe";
                             try
                             {
                                 doProcess();
@@ -412,7 +412,7 @@ namespace V6
                                thisTime.ToString(new CultureInfo("en-US")) + @" -i """ + cvOrigFile +
                                @""" -vf scale=width=480:height=270 -frames:v 1 -an -y """ + tmpDirRoot + "\\" +
                                @"render.jpg""";
-                        exeFile = "i2mx32.exe";
+                        exeFile = "ffmpeg.exe";
 
                         //----------------------------------------------------------------------------------------------
                         // Perform ffmpeg -ss thumbnail option and update thumbnail box

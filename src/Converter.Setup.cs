@@ -148,7 +148,7 @@ namespace V6
             b = 255;
 
             // doProcess runs exeFile; the GIF palette pass uses it before anything else sets it.
-            exeFile = "i2mx32.exe";
+            exeFile = "ffmpeg.exe";
             // No encoder yet: PID 0 would match the idle process in timerSeconds_Tick.
             PID = -1;
             lutName = "";

@@ -1178,7 +1178,7 @@ namespace V6
                 {
                     Process p5 = new Process();
 
-                    p5.StartInfo.FileName = "i2mx32.exe";
+                    p5.StartInfo.FileName = "ffmpeg.exe";
 
                     p5.StartInfo.Arguments = argz;
 

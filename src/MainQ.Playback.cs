@@ -80,14 +80,14 @@ namespace V6
             }
         }
 
-        // ── listViewInfo: uses i2mx32.exe ─────────────────────────
+        // ── listViewInfo: uses ffmpeg.exe ─────────────────────────
 
         public void listViewInfo()
         {
             hasTimecode  = 0;
             label422.Text = "4:2:0 source";
             argz          = "-threads 4 -hide_banner -i \"" + origFile + "\"";
-            exeFile       = "i2mx32.exe";
+            exeFile       = "ffmpeg.exe";
             interlaced    = 0;
             audChannels   = 0;
             hours = minutes = seconds = frames = "00";

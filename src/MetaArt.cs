@@ -354,7 +354,7 @@ namespace V6
             {
 
                 Process dbx = new Process();
-                dbx.StartInfo.FileName = "i2mx32.exe";
+                dbx.StartInfo.FileName = "ffmpeg.exe";
                 dbx.StartInfo.Arguments = argz;
                 dbx.StartInfo.UseShellExecute = false;
                 dbx.StartInfo.CreateNoWindow = true;
@@ -405,7 +405,7 @@ namespace V6
             {
 
                 Process dbx = new Process();
-                dbx.StartInfo.FileName = "i2mx32.exe";
+                dbx.StartInfo.FileName = "ffmpeg.exe";
                 dbx.StartInfo.Arguments = argz;
                 dbx.StartInfo.UseShellExecute = false;
                 dbx.StartInfo.CreateNoWindow = true;

@@ -57,7 +57,7 @@ namespace V6
             labelCurrTime.Text = TC;
         }
 
-        // Probes origFile with i2mx32.exe -i, as the queue window does, for the frame rate, the
+        // Probes origFile with ffmpeg.exe -i, as the queue window does, for the frame rate, the
         // duration (hh:mm:ss.xx, parsed by calcLastFrame) and the frame size.
         private void getFileInfo()
         {
@@ -66,7 +66,7 @@ namespace V6
             labelFPS1.Text = "24";
             duration = "00:00:00.00";
             labelDur.Text = duration;
-            exeFile = "i2mx32.exe";
+            exeFile = "ffmpeg.exe";
             argz = "-hide_banner -i \"" + origFile + "\"";
             try
             {
