@@ -13,8 +13,6 @@ namespace V6
 
     public partial class MainQ : System.Windows.Forms.Form
     {
-        // ── below: video player method shims ──────────────────────
-
         private void loadClip()
         {
             // Destroy any previous mpv instance first, so each clip gets a fresh player and the
@@ -79,8 +77,6 @@ namespace V6
                 _mpvSetProperty(_mpvHandle, GetUtf8Bytes("mute"), 1, ref yesBytes);
             }
         }
-
-        // ── listViewInfo: uses ffmpeg.exe ─────────────────────────
 
         public void listViewInfo()
         {
@@ -238,8 +234,6 @@ namespace V6
             catch { }
         }
 
-        // ── timecode helpers ──────────────────────────────────────
-
         public void updateTC()
         {
             // The converter hands labelTC to -timecode, so it shows hours:minutes:seconds:frames.
@@ -276,8 +270,6 @@ namespace V6
             if (TCMode == 3 || TCMode == 2) { hours = minutes = seconds = frames = "00"; }
             updateTC();
         }
-
-        // ── GetThumbData ──────────────────────────────────────────
 
         public Stream GetThumbData(string inputFile, string dcRawExe)
         {
@@ -318,8 +310,6 @@ namespace V6
             p.WaitForExit();
         }
 
-        // ── button handlers ───────────────────────────────────────
-
         private void buttonQual_Click(object sender, EventArgs e)
         {
         }
@@ -333,8 +323,6 @@ namespace V6
         {
             string line = outLine.Data;
         }
-
-        // ── player controls ────────────────────────────────────────────
 
         public void Pause()
         {
