@@ -96,7 +96,7 @@ namespace V6
 
             // video stuff 
 
-            string fastStartProfile = "";
+            string ultrafastPreset = "";
 
             // Every case sets movie, the extension added after shortFileName. Most cases also set
             // vcodec and pix_fmt. A case that leaves them out keeps the values from an earlier run
@@ -109,7 +109,7 @@ namespace V6
                         // The ultrafast preset is only added for single-pass encodes. It only
                         // reaches the command line through the pix_fmt strings of the High422,
                         // High444 and Baseline profiles below.
-                        fastStartProfile = " -preset ultrafast ";
+                        ultrafastPreset = " -preset ultrafast ";
                     }
                     string profile = labelProfile.Text.ToLower();
                     if (radioButton10.Checked == true)
@@ -130,18 +130,18 @@ namespace V6
                     }
                     if (labelProfile.Text == "High422")
                     {
-                        pix_fmt = (" -pix_fmt yuv422p " + fastStartProfile);
+                        pix_fmt = (" -pix_fmt yuv422p " + ultrafastPreset);
                         if (((MainQ)Application.OpenForms["MainQ"]).labelLumaRange.Text == "0-255")
                         {
-                            pix_fmt = (" -pix_fmt yuvj422p " + fastStartProfile);
+                            pix_fmt = (" -pix_fmt yuvj422p " + ultrafastPreset);
                         }
                     }
                     if (labelProfile.Text == "High444")
                     {
-                        pix_fmt = (" -pix_fmt yuv444p " + fastStartProfile);
+                        pix_fmt = (" -pix_fmt yuv444p " + ultrafastPreset);
                         if (((MainQ)Application.OpenForms["MainQ"]).labelLumaRange.Text == "0-255")
                         {
-                            pix_fmt = (" -pix_fmt yuvj444p " + fastStartProfile);
+                            pix_fmt = (" -pix_fmt yuvj444p " + ultrafastPreset);
                         }
                     }
                     if (labelProfile.Text == "High")
@@ -167,10 +167,10 @@ namespace V6
                     if (labelProfile.Text == "Baseline")
                     {
                         profile = ("baseline");
-                        pix_fmt = (" -pix_fmt yuv420p " + fastStartProfile);
+                        pix_fmt = (" -pix_fmt yuv420p " + ultrafastPreset);
                         if (((MainQ)Application.OpenForms["MainQ"]).labelLumaRange.Text == "0-255")
                         {
-                            pix_fmt = (" -pix_fmt yuvj420p " + fastStartProfile);
+                            pix_fmt = (" -pix_fmt yuvj420p " + ultrafastPreset);
                         }
                     }
                     pix_fmt = pix_fmt + " -movflags +faststart ";
@@ -191,7 +191,7 @@ namespace V6
                     break;
                 case ("H.265"):
                     {
-                        string newerProfile = "";
+                        string hvc1Tag = "";
                         // The chosen profile forces the container radio buttons here. Plain HEVC
                         // goes to .mp4. Every other profile goes to .mov with the hvc1 tag.
                         if (labelProfile.Text == "HEVC")
@@ -203,15 +203,15 @@ namespace V6
                         {
                             movie = (".mov");
                             onUIThread(() => radioButton9.Checked = true);
-                            newerProfile = " -tag:v hvc1 ";
+                            hvc1Tag = " -tag:v hvc1 ";
                         }
                         if (radioButton5.Checked == true)
                         {
-                            vcodec = (" -c:v libx265 -preset ultrafast -qscale:v " + textBoxCRF.Text + " " + newerProfile);
+                            vcodec = (" -c:v libx265 -preset ultrafast -qscale:v " + textBoxCRF.Text + " " + hvc1Tag);
                         }
                         else
                         {
-                            vcodec = (" -c:v libx265 -preset ultrafast -b:v " + textBoxCRF.Text + "k " + newerProfile);
+                            vcodec = (" -c:v libx265 -preset ultrafast -b:v " + textBoxCRF.Text + "k " + hvc1Tag);
                         }
                         pix_fmt = (" -pix_fmt yuv420p ");
                         break;
@@ -577,85 +577,85 @@ namespace V6
                 width = double.Parse(textBoxWidth.Text, CultureInfo.InvariantCulture); 
                 height = double.Parse(textBoxHeight.Text, CultureInfo.InvariantCulture); 
 
-                // widthInt is the target picture height for the chosen aspect ratio. For example,
+                // cropHeight is the target picture height for the chosen aspect ratio. For example,
                 // width 1920 at 2.35:1 gives 817, which is bumped to 818 so the height stays even.
-                double widthInt = Math.Round(width / 2.35, 0);
+                double cropHeight = Math.Round(width / 2.35, 0);
                 if (labelCrop.Text == "4x3")
                 {
-                    widthInt = Math.Round(width / 1.3333, 0);
-                    if (widthInt % 2 != 0)
+                    cropHeight = Math.Round(width / 1.3333, 0);
+                    if (cropHeight % 2 != 0)
                     {
-                        widthInt = widthInt + 1;
+                        cropHeight = cropHeight + 1;
                     }
                 }
                 if (labelCrop.Text == "16x9")
                 {
-                    widthInt = Math.Round(width / 1.7777, 0);
-                    if (widthInt % 2 != 0)
+                    cropHeight = Math.Round(width / 1.7777, 0);
+                    if (cropHeight % 2 != 0)
                     {
-                        widthInt = widthInt + 1;
+                        cropHeight = cropHeight + 1;
                     }
                 }
                 if (labelCrop.Text == "1.85:1")
                 {
-                    widthInt = Math.Round(width / 1.85, 0);
-                    if (widthInt % 2 != 0)
+                    cropHeight = Math.Round(width / 1.85, 0);
+                    if (cropHeight % 2 != 0)
                     {
-                        widthInt = widthInt + 1;
+                        cropHeight = cropHeight + 1;
                     }
                 }
 
                 if (labelCrop.Text == "2.35:1")
                 {
-                    widthInt = Math.Round(width / 2.35, 0);
-                    if (widthInt % 2 != 0)
+                    cropHeight = Math.Round(width / 2.35, 0);
+                    if (cropHeight % 2 != 0)
                     {
-                        widthInt = widthInt + 1;
+                        cropHeight = cropHeight + 1;
                     }
                 }
                 if (labelCrop.Text == "2.36:1")
                 {
-                    widthInt = Math.Round(width / 2.36, 0);
-                    if (widthInt % 2 != 0)
+                    cropHeight = Math.Round(width / 2.36, 0);
+                    if (cropHeight % 2 != 0)
                     {
-                        widthInt = widthInt + 1;
+                        cropHeight = cropHeight + 1;
                     }
                 }
                 if (labelCrop.Text == "2.39:1")
                 {
-                    widthInt = Math.Round(width / 2.39, 0);
-                    if (widthInt % 2 != 0)
+                    cropHeight = Math.Round(width / 2.39, 0);
+                    if (cropHeight % 2 != 0)
                     {
-                        widthInt = widthInt + 1;
+                        cropHeight = cropHeight + 1;
                     }
                 }
                 if (labelCrop.Text == "2.85:1")
                 {
-                    widthInt = Math.Round(width / 2.85, 0);
-                    if (widthInt % 2 != 0)
+                    cropHeight = Math.Round(width / 2.85, 0);
+                    if (cropHeight % 2 != 0)
                     {
-                        widthInt = widthInt + 1;
+                        cropHeight = cropHeight + 1;
                     }
                 }
 
                 // cropSize is the top offset that centres the crop. For example, (1080 − 818) / 2
                 // = 131.
-                double cropSize = (height - widthInt) / 2;
+                double cropSize = (height - cropHeight) / 2;
 
                 // The crop branches below rely on the separator that was already added above.
                 if ((labelCodec.Text == "DNxHD/R") || (labelCodec.Text == "MPEG MXF"))
                 {
                     if ((labelProfile.Text != "DNxHR 444") && (labelProfile.Text != "DNxHR HQX") && (labelProfile.Text != "DNxHR HQ") && (labelProfile.Text != "DNxHR SQ") && (labelProfile.Text != "DNxHR LB"))
                     { 
-                        string aspect = labelCrop.Text;
+                        string cropRatio = labelCrop.Text;
                         // The last two characters, such as ":1", are removed. This leaves the
                         // ratio number, for example "2.35" from "2.35:1". "16x9" and "4x3" stand
                         // for their ratios, as in the crop above.
-                        aspect = aspect == "16x9" ? "1.7777" : aspect == "4x3" ? "1.3333" : aspect.Remove(aspect.Length - 2);
+                        cropRatio = cropRatio == "16x9" ? "1.7777" : cropRatio == "4x3" ? "1.3333" : cropRatio.Remove(cropRatio.Length - 2);
 
                         // Letterboxes a 1920-wide frame. For example, 2.35 gives floor(1920 /
                         // 2.35) = 817, so the padding is 263 and the top offset is 131.5.
-                        double pad = Math.Floor(1920 / double.Parse(aspect, CultureInfo.InvariantCulture)); 
+                        double pad = Math.Floor(1920 / double.Parse(cropRatio, CultureInfo.InvariantCulture)); 
                         pad = 1080 - pad; // total padding above and below
 
                         double center = (pad / 2); // paddin above and below frame to center it
@@ -665,12 +665,12 @@ namespace V6
                     }
                     else
                     {
-                        filterString = filterString + "scale=w=" + width + ":h=" + height + ",crop=" + width + ":" + widthInt + ":0:" + cropSize;
+                        filterString = filterString + "scale=w=" + width + ":h=" + height + ",crop=" + width + ":" + cropHeight + ":0:" + cropSize;
                     }
                 }
                 else
                 {
-                    filterString = filterString + "scale=w=" + width + ":h=" + height + ",crop=" + width + ":" + widthInt + ":0:" + cropSize;
+                    filterString = filterString + "scale=w=" + width + ":h=" + height + ",crop=" + width + ":" + cropHeight + ":0:" + cropSize;
                 }
                 if (labelScale.Text == "DCI 4K")
                 {
@@ -1087,25 +1087,25 @@ namespace V6
                         timecode = ("");
                     }
                     // different output here:
-                    string cvOrigFile2 = Path.GetFileNameWithoutExtension(((MainQ)Application.OpenForms["MainQ"]).listView1.Items[((MainQ)Application.OpenForms["MainQ"]).listView1.Items.Count - 1].Text);
+                    string lastClipName = Path.GetFileNameWithoutExtension(((MainQ)Application.OpenForms["MainQ"]).listView1.Items[((MainQ)Application.OpenForms["MainQ"]).listView1.Items.Count - 1].Text);
                     // The concat list has one "file '<name>'" line per queue item, in queue order.
                     // The output name joins the first source's name with the last item's name.
                     TextWriter tw = new StreamWriter(tmpDirRoot + "\\spans.txt");
-                    foreach (ListViewItem eachItem10 in ((MainQ)Application.OpenForms["MainQ"]).listView1.Items)
+                    foreach (ListViewItem item in ((MainQ)Application.OpenForms["MainQ"]).listView1.Items)
                     {
-                        tw.WriteLine("file '" + eachItem10.Text + "'\n");
+                        tw.WriteLine("file '" + item.Text + "'\n");
                     }
                     tw.Close();
                     if (Path.GetExtension(cvOrigFile).ToUpper() == ".MP4")
                     {
                         // MP4 joins re-encode the audio to AAC and copy the video. Other
                         // containers copy both streams.
-                        argz = ("-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + "\\spans.txt\" " + timecode + " -c:v copy -c:a aac -b:a 192k -ar 48000 -strict -2  -y \"" + renderDir + "\\" + (shortFileName) + "-" + cvOrigFile2 + movie + "\"");
+                        argz = ("-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + "\\spans.txt\" " + timecode + " -c:v copy -c:a aac -b:a 192k -ar 48000 -strict -2  -y \"" + renderDir + "\\" + (shortFileName) + "-" + lastClipName + movie + "\"");
 
                     }
                     else
                     {
-                        argz = ("-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + "\\spans.txt\" " + timecode + " -c:v copy -c:a copy -strict -2  -y \"" + renderDir + "\\" + (shortFileName) + "-" + cvOrigFile2 + movie + "\"");
+                        argz = ("-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + "\\spans.txt\" " + timecode + " -c:v copy -c:a copy -strict -2  -y \"" + renderDir + "\\" + (shortFileName) + "-" + lastClipName + movie + "\"");
 
                     }
                 }
@@ -1176,38 +1176,38 @@ namespace V6
 
                 try
                 {
-                    Process p5 = new Process();
+                    Process firstPass = new Process();
 
-                    p5.StartInfo.FileName = "ffmpeg.exe";
+                    firstPass.StartInfo.FileName = "ffmpeg.exe";
 
-                    p5.StartInfo.Arguments = argz;
+                    firstPass.StartInfo.Arguments = argz;
 
 
-                    p5.StartInfo.UseShellExecute = false;
+                    firstPass.StartInfo.UseShellExecute = false;
 
-                    p5.StartInfo.CreateNoWindow = true;
-                    p5.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                    p5.StartInfo.RedirectStandardError = true;
-                    p5.ErrorDataReceived += ErrorHandler;
-                    p5.Start();
-                    p5.BeginErrorReadLine();
+                    firstPass.StartInfo.CreateNoWindow = true;
+                    firstPass.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                    firstPass.StartInfo.RedirectStandardError = true;
+                    firstPass.ErrorDataReceived += ErrorHandler;
+                    firstPass.Start();
+                    firstPass.BeginErrorReadLine();
                     if (checkBoxPriority.Checked)
                     {
                         // The priority is set after Start, because PriorityClass needs a running
                         // process.
-                        p5.PriorityClass = ProcessPriorityClass.High;
+                        firstPass.PriorityClass = ProcessPriorityClass.High;
                     }
                     else
                     {
-                        p5.PriorityClass = ProcessPriorityClass.BelowNormal;
+                        firstPass.PriorityClass = ProcessPriorityClass.BelowNormal;
                     }
 
-                    PID = p5.Id;
+                    PID = firstPass.Id;
                     onUIThread(() => labelPID.Text = PID.ToString());
 
                     // The method blocks here until pass 1 finishes, so pass 2 never starts before
                     // the pass log is complete.
-                    p5.WaitForExit();
+                    firstPass.WaitForExit();
                 }
                 catch
                 {
@@ -1233,10 +1233,10 @@ namespace V6
 
                 // The final 4K-HD output is half the width and half the height given in the text
                 // boxes.
-                int w4 = int.Parse(textBoxWidth.Text) / 2;
-                int h4 = int.Parse(textBoxHeight.Text) / 2;
+                int halfWidth = int.Parse(textBoxWidth.Text) / 2;
+                int halfHeight = int.Parse(textBoxHeight.Text) / 2;
 
-                string filter4 = "scale=w=" + w4 + ":h=" + h4;
+                string halfScale = "scale=w=" + halfWidth + ":h=" + halfHeight;
 
                 movie = (".mov");
 
@@ -1250,8 +1250,8 @@ namespace V6
                 try
                 {
                     // The -vf prefix was already removed, so after the leading comma this deletes
-                    // the first character of the first filter, not a stray quote. An empty chain
-                    // throws here, and the catch leaves it as it is.
+                    // the chain's opening quote. An empty chain throws here, and the catch leaves
+                    // it as it is.
                     filterString = filterString.Remove(1, 1);
                 }
                 catch
@@ -1260,7 +1260,7 @@ namespace V6
                 }
 
                 string lFinal = "";
-                string prores2 = "prores_ks -profile:v 4444 -qscale:v 8 -vendor ap10 ";
+                string prores4444 = "prores_ks -profile:v 4444 -qscale:v 8 -vendor ap10 ";
 
                 // The U and V planes are upscaled to full size with nearest-neighbour sampling,
                 // then merged with Y as 4:4:4. The result is downscaled to half size and encoded
@@ -1268,10 +1268,10 @@ namespace V6
                 argz = ("-threads " + threads + " -i \"" + cvOrigFile + "\"" + fRate + timecode + metaData +
                     " -filter_complex \"extractplanes=y+u+v[y][u][v]; [u] scale=w=" + int.Parse(textBoxWidth.Text) + ":h=" + int.Parse(textBoxHeight.Text) + ":flags=print_info+neighbor+bitexact" + lFinal +
                     " [us]; [v] scale=w=" + int.Parse(textBoxWidth.Text) + ":h=" + int.Parse(textBoxHeight.Text) + ":flags=print_info+neighbor+bitexact" + lFinal +
-                    " [vs]; [y][us][vs]mergeplanes=0x001020:yuv444p,format=pix_fmts=yuv444p10le," + filter4 + ":flags=print_info+bicubic+full_chroma_inp+full_chroma_int" +
+                    " [vs]; [y][us][vs]mergeplanes=0x001020:yuv444p,format=pix_fmts=yuv444p10le," + halfScale + ":flags=print_info+bicubic+full_chroma_inp+full_chroma_int" +
                     filterString + "\"" +
                     " -sws_dither none -q 0 -quant_mat hq" +
-                    " -c:v " + prores2 + audioMap +
+                    " -c:v " + prores4444 + audioMap +
                     " -c:a alac -dn -y " + vframes + "\"" + renderDir + "\\" + shortFileName + ".mov\"");
             }
 
@@ -1282,14 +1282,14 @@ namespace V6
                 try
                 {
 
-                    string argz11 = ((MainQ)Application.OpenForms["MainQ"]).listView1.Items[index].SubItems[1].Text;
-                    double argz111 = double.Parse(((MainQ)Application.OpenForms["MainQ"]).listView1.Items[index].SubItems[1].Text, CultureInfo.InvariantCulture);
-                    double argz2 = (double.Parse(((MainQ)Application.OpenForms["MainQ"]).listView1.Items[index].SubItems[2].Text, CultureInfo.InvariantCulture) - argz111);
+                    string segStart = ((MainQ)Application.OpenForms["MainQ"]).listView1.Items[index].SubItems[1].Text;
+                    double segStartSec = double.Parse(((MainQ)Application.OpenForms["MainQ"]).listView1.Items[index].SubItems[1].Text, CultureInfo.InvariantCulture);
+                    double segLength = (double.Parse(((MainQ)Application.OpenForms["MainQ"]).listView1.Items[index].SubItems[2].Text, CultureInfo.InvariantCulture) - segStartSec);
 
 
                     if ((labelCodec.Text != "GIF") && (labelCodec.Text != "Clip Welder"))
                     {
-                        argz = ("-threads " + threads + " -i \"" + cvOrigFile + "\"" + " -ss " + (argz11) + " -t " + (argz2) + fRate + timecode + metaData + filterString + vcodec + pix_fmt + audioMap + acodec + " -y \"" + renderDir + "\\S" + index + "-" + shortFileName + movie + "\"");
+                        argz = ("-threads " + threads + " -i \"" + cvOrigFile + "\"" + " -ss " + (segStart) + " -t " + (segLength) + fRate + timecode + metaData + filterString + vcodec + pix_fmt + audioMap + acodec + " -y \"" + renderDir + "\\S" + index + "-" + shortFileName + movie + "\"");
                     }
                     if (labelCodec.Text == "Clip Welder")
                     {
