@@ -19,7 +19,7 @@ namespace V6
     {
         private void doProcess()
         {
-            var startInfo =
+            var proc =
                 new Process
                     {
                         StartInfo =
@@ -32,12 +32,12 @@ namespace V6
                                 RedirectStandardError = true
                             }
                     };
-            startInfo.Start();
-            PID = startInfo.Id;
+            proc.Start();
+            PID = proc.Id;
             onUIThread(() => labelPID.Text = @"" + PID + "");
-            error = startInfo.StandardError.ReadToEnd();
-            startInfo.WaitForExit();
-            startInfo.Close();
+            error = proc.StandardError.ReadToEnd();
+            proc.WaitForExit();
+            proc.Close();
         }
 
         //----------------------------------------------------------------------------------------
@@ -149,7 +149,7 @@ namespace V6
                     {
                         try
                         {
-                            var startInfo = new Process
+                            var proc = new Process
                                                 {
                                                     StartInfo =
                                                         {
@@ -165,25 +165,25 @@ namespace V6
                             // Progress comes from stderr lines read asynchronously by
                             // ErrorHandler. The handler must be attached before
                             // BeginErrorReadLine, and stdout is redirected but never read.
-                            startInfo.ErrorDataReceived += ErrorHandler;
-                            startInfo.Start();
-                            startInfo.BeginErrorReadLine();
+                            proc.ErrorDataReceived += ErrorHandler;
+                            proc.Start();
+                            proc.BeginErrorReadLine();
                             // Priority can only be set after Start, since the process must exist
                             // first.
                             if (checkBoxPriority.Checked)
                             {
-                                startInfo.PriorityClass = ProcessPriorityClass.High;
+                                proc.PriorityClass = ProcessPriorityClass.High;
                             }
                             else
                             {
-                                startInfo.PriorityClass = ProcessPriorityClass.BelowNormal;
+                                proc.PriorityClass = ProcessPriorityClass.BelowNormal;
                             }
-                            PID = startInfo.Id;
+                            PID = proc.Id;
                             onUIThread(() => labelPID.Text = @"" + PID + "");
                             // Waiting here keeps the clips strictly one after another. The worker
                             // thread blocks until the encoder exits.
-                            startInfo.WaitForExit();
-                            startInfo.Close();
+                            proc.WaitForExit();
+                            proc.Close();
                         }
                         catch
                         {
@@ -209,7 +209,7 @@ namespace V6
                         onUIThread(() => labelLog.Text = @"wrapping video essence");
                         argz = @"-o  """ + renderDir + "\\" + shortFileName + ".mxf" + @""" -t op1a  """ + renderDir +
                                @"\tmp.mxf""";
-                        var startInfo = new Process
+                        var proc = new Process
                             {
                                 StartInfo =
                                     {
@@ -221,12 +221,12 @@ namespace V6
                                         RedirectStandardError = true
                                     }
                             };
-                        startInfo.Start();
+                        proc.Start();
                         // Reading stderr to the end before WaitForExit stops the child from
                         // blocking on a full pipe buffer.
-                        error = startInfo.StandardError.ReadToEnd();
-                        startInfo.WaitForExit();
-                        startInfo.Close();
+                        error = proc.StandardError.ReadToEnd();
+                        proc.WaitForExit();
+                        proc.Close();
                         if (File.Exists(renderDir + @"\tmp.mxf"))
                         {
                             try
@@ -369,7 +369,7 @@ namespace V6
                 //------------------------------------------------------
                 // continue with ffmpeg output
                 //------------------------------------------------------
-                var newOut = Regex.Replace(outLine.Data.ToString(), "=", " ");
+                var newOut = Regex.Replace(outLine.Data, "=", " ");
                 // Two tests are used: m needs "fps=" followed by whitespace or the end of the
                 // line, and m1 matches a bare "fps" token after '=' has been replaced with a
                 // space.
@@ -380,31 +380,29 @@ namespace V6
                     //------------------------------------------------------
                     // fps and frame num from ffmpeg
                     //------------------------------------------------------
-                    var s2Array = Regex.Split(newOut, @"\s+");
-                    var procnum = Regex.Replace(s2Array[3], "=", "");
-                    procnum = "fps " + procnum;
+                    var fields = Regex.Split(newOut, @"\s+");
+                    var fpsText = Regex.Replace(fields[3], "=", "");
+                    fpsText = "fps " + fpsText;
 
                     try
                     {
-                        var frame = Regex.Replace(s2Array[0], "=", "");
-                        thisFrame = s2Array[1];
-                        frame = "Frame " + s2Array[1];
+                        thisFrame = fields[1];
+                        var frame = "Frame " + fields[1];
                         // ?? binds more loosely than +, and a concatenated string is never null,
                         // so the "" fallback never takes effect.
-                        onUIThread(() => labelLog.Text = frame + @" " + procnum ?? "");
-                        double thisOne;
-                        thisOne = double.Parse(thisFrame, CultureInfo.InvariantCulture);
+                        onUIThread(() => labelLog.Text = frame + @" " + fpsText ?? "");
+                        double frameNum = double.Parse(thisFrame, CultureInfo.InvariantCulture);
                         // This maps progress onto an 80-pixel splitter. For example, frame 262 of
                         // numFrames 524 gives 80/(524/262) = 40. If numFrames is 0, the result is
                         // 0.
-                        double d2 = (80/
+                        double splitterPos = (80/
                                      (((MainQ) Application.OpenForms["MainQ"]).numFrames/
-                                      thisOne));
+                                      frameNum));
                         // Frame numbers start at 1, so frame 262 at 25 fps seeks to (262-1)/25 =
                         // 10.44 s for the preview.
-                        double thisTime = ((thisOne - 1)/
+                        double thisTime = ((frameNum - 1)/
                                            ((MainQ) Application.OpenForms["MainQ"]).frmrt);
-                        onUIThread(() => splitContainer1.SplitterDistance = (int) d2);
+                        onUIThread(() => splitContainer1.SplitterDistance = (int) splitterPos);
                         // This overwrites the shared argz field from the reader thread while the
                         // main encode is still running. en-US formatting keeps the seek time using
                         // a dot as the decimal mark.
@@ -419,7 +417,7 @@ namespace V6
                         //----------------------------------------------------------------------------------------------
                         try
                         {
-                            var startInfo =
+                            var proc =
                                 new Process
                                     {
                                         StartInfo =
@@ -434,10 +432,10 @@ namespace V6
                                     };
                             // A separate encoder run is started for every progress line. Each one
                             // blocks the stderr reader until the thumbnail has been written.
-                            startInfo.Start();
-                            error = startInfo.StandardError.ReadToEnd();
-                            startInfo.WaitForExit();
-                            startInfo.Close();
+                            proc.Start();
+                            error = proc.StandardError.ReadToEnd();
+                            proc.WaitForExit();
+                            proc.Close();
                         }
                         catch
                         {
@@ -612,51 +610,51 @@ namespace V6
         //====================================================
         private void labelAcodec_Click(object sender, EventArgs e)
         {
-            var v2 = (Label) sender;
+            var label = (Label) sender;
             // The menu opens just below the clicked label, with its point converted to screen
             // coordinates.
-            Point p = new Point(0, v2.Height);
-            p = v2.PointToScreen(p);
+            Point p = new Point(0, label.Height);
+            p = label.PointToScreen(p);
             contextMenuStripAudio.Show(p);
         }
 
         private void labelCrop_Click(object sender, EventArgs e)
         {
-            var v2 = (Label) sender;
-            Point p = new Point(0, v2.Height);
-            p = v2.PointToScreen(p);
+            var label = (Label) sender;
+            Point p = new Point(0, label.Height);
+            p = label.PointToScreen(p);
             contextMenuStripCrops.Show(p);
         }
 
         private void labelScale_Click(object sender, EventArgs e)
         {
-            var v2 = (Label) sender;
-            Point p = new Point(0, v2.Height);
-            p = v2.PointToScreen(p);
+            var label = (Label) sender;
+            Point p = new Point(0, label.Height);
+            p = label.PointToScreen(p);
             contextMenuStripScales.Show(p);
         }
 
         private void labelDeinterlace_Click(object sender, EventArgs e)
         {
-            var v2 = (Label) sender;
-            Point p = new Point(0, v2.Height);
-            p = v2.PointToScreen(p);
+            var label = (Label) sender;
+            Point p = new Point(0, label.Height);
+            p = label.PointToScreen(p);
             contextMenuStripInterlaced.Show(p);
         }
 
         private void labelAspect_Click(object sender, EventArgs e)
         {
-            var v2 = (Label) sender;
-            Point p = new Point(0, v2.Height);
-            p = v2.PointToScreen(p);
+            var label = (Label) sender;
+            Point p = new Point(0, label.Height);
+            p = label.PointToScreen(p);
             contextMenuStripDAR.Show(p);
         }
 
         private void labelTC_Click(object sender, EventArgs e)
         {
-            var v2 = (Label) sender;
-            Point p = new Point(0, v2.Height);
-            p = v2.PointToScreen(p);
+            var label = (Label) sender;
+            Point p = new Point(0, label.Height);
+            p = label.PointToScreen(p);
             contextMenuStripTimeCode.Show(p);
         }
         //=============================================
@@ -728,13 +726,13 @@ namespace V6
                 var cFont = fontDialog1.Font;
                 // Only fonts registered under the name "(TrueType)" are accepted. Other fonts are
                 // ignored without telling the user.
-                if (GetFontFile(string.Format(@"{0}", cFont.Name) + " (TrueType)") == "")
+                if (GetFontFile(cFont.Name + " (TrueType)") == "")
                 {
                     return;
                 }
-                dispFont = @"/Windows/Fonts/" + GetFontFile(string.Format(@"{0}", cFont.Name) + " (TrueType)");
+                dispFont = @"/Windows/Fonts/" + GetFontFile(cFont.Name + " (TrueType)");
                 // add the size below
-                labelFont.Text = @"" + GetFontFile(string.Format(@"{0}", cFont.Name) + " (TrueType)") + " " +
+                labelFont.Text = @"" + GetFontFile(cFont.Name + " (TrueType)") + " " +
                                  cFont.Size + @"pt";
                 fontSize = cFont.Size.ToString();
             }
@@ -859,8 +857,7 @@ namespace V6
                 if (p1.Id == PID)
                 {
                     TimeSpan time = DateTime.Now - startTime;
-                    string str = $"{time.Hours}h {time.Minutes}m {time.Seconds}s";
-                    labelTime.Text = @"" + str + "";
+                    labelTime.Text = $"{time.Hours}h {time.Minutes}m {time.Seconds}s";
                 }
             }
             //----------------------------------------------------
@@ -879,17 +876,17 @@ namespace V6
             {
                 if (Directory.Exists(textBoxRootDir.Text))
                 {
-                    var x4 = Path.GetPathRoot(textBoxRootDir.Text);
-                    if (drive.IsReady && drive.Name == x4)
+                    var driveRoot = Path.GetPathRoot(textBoxRootDir.Text);
+                    if (drive.IsReady && drive.Name == driveRoot)
                     {
                         // The integer division floors to whole gigabytes before the result is
                         // stored. For example, 10.9 GiB shows as 10, and anything under 1 GiB
                         // shows as 0, which is the value that stops the batch.
-                        double z1 = drive.TotalFreeSpace/1073741824;
-                        labelSpace.Text = @"" + z1 + "G Free";
+                        double freeGB = drive.TotalFreeSpace/1073741824;
+                        labelSpace.Text = @"" + freeGB + "G Free";
                         // The strict comparisons mean exactly 50 and exactly 10 change neither the
                         // colour nor the icon.
-                        if (z1 > 50)
+                        if (freeGB > 50)
                         {
                             labelSpace.ForeColor = Color.DarkSeaGreen;
                             try
@@ -900,7 +897,7 @@ namespace V6
                             {
                             }
                         }
-                        if (z1 < 50 && z1 > 10)
+                        if (freeGB < 50 && freeGB > 10)
                         {
                             labelSpace.ForeColor = Color.DarkOrange;
                             try
@@ -911,7 +908,7 @@ namespace V6
                             {
                             }
                         }
-                        if (z1 < 10)
+                        if (freeGB < 10)
                         {
                             labelSpace.ForeColor = Color.OrangeRed;
                             try
@@ -935,105 +932,103 @@ namespace V6
             {
                 try
                 {
-                    double v2 = Math.Round(performanceCounterAll.NextValue(), 2);
-                    // v1 is not used after this point.
-                    var v1 = (v2/1.25);
+                    double cpuAll = Math.Round(performanceCounterAll.NextValue(), 2);
 
                     // Values from 50 to 70 leave the total CPU colour as it was on the last tick.
-                    if (v2 < 50)
+                    if (cpuAll < 50)
                     {
                         labelCPUAll.ForeColor = Color.Lime;
                     }
-                    if (v2 > 70)
+                    if (cpuAll > 70)
                     {
                         labelCPUAll.ForeColor = Color.DarkOrange;
                     }
-                    if (v2 > 90)
+                    if (cpuAll > 90)
                     {
                         labelCPUAll.ForeColor = Color.Red;
                     }
-                    labelCPUAll.Text = @"" + v2 + "";
+                    labelCPUAll.Text = @"" + cpuAll + "";
 
                     // Each core counter is sampled once per tick. NextValue needs an earlier
                     // sample, so the first reading may be 0.
-                    double v3 = Math.Round(performanceCounter1.NextValue(), 2);
-                    if (v3 < 50)
+                    double cpu0 = Math.Round(performanceCounter1.NextValue(), 2);
+                    if (cpu0 < 50)
                     {
                         labelCPU0.ForeColor = Color.Lime;
                     }
-                    if (v3 > 50)
+                    if (cpu0 > 50)
                     {
                         labelCPU0.ForeColor = Color.Yellow;
                     }
-                    if (v3 > 70)
+                    if (cpu0 > 70)
                     {
                         labelCPU0.ForeColor = Color.Orange;
                     }
-                    if (v3 > 90)
+                    if (cpu0 > 90)
                     {
                         labelCPU0.ForeColor = Color.Red;
                     }
-                    labelCPU0.Text = @"" + v3 + "";
+                    labelCPU0.Text = @"" + cpu0 + "";
 
-                    double v4 = Math.Round(performanceCounter2.NextValue(), 2);
-                    if (v4 < 50)
+                    double cpu1 = Math.Round(performanceCounter2.NextValue(), 2);
+                    if (cpu1 < 50)
                     {
                         labelCPU1.ForeColor = Color.Lime;
                     }
-                    if (v4 > 50)
+                    if (cpu1 > 50)
                     {
                         labelCPU1.ForeColor = Color.Yellow;
                     }
-                    if (v4 > 70)
+                    if (cpu1 > 70)
                     {
                         labelCPU1.ForeColor = Color.Orange;
                     }
-                    if (v4 > 90)
+                    if (cpu1 > 90)
                     {
                         labelCPU1.ForeColor = Color.Red;
                     }
-                    labelCPU1.Text = @"" + v4 + "";
+                    labelCPU1.Text = @"" + cpu1 + "";
 
-                    double v5 = Math.Round(performanceCounter3.NextValue(), 2);
-                    if (v5 < 50)
+                    double cpu2 = Math.Round(performanceCounter3.NextValue(), 2);
+                    if (cpu2 < 50)
                     {
                         labelCPU2.ForeColor = Color.Lime;
                     }
-                    if (v5 > 50)
+                    if (cpu2 > 50)
                     {
                         labelCPU2.ForeColor = Color.Yellow;
                     }
-                    if (v5 > 70)
+                    if (cpu2 > 70)
                     {
                         labelCPU2.ForeColor = Color.Orange;
                     }
-                    if (v5 > 90)
+                    if (cpu2 > 90)
                     {
                         labelCPU2.ForeColor = Color.Red;
                     }
-                    labelCPU2.Text = @"" + v5 + "";
+                    labelCPU2.Text = @"" + cpu2 + "";
 
-                    double v6 = Math.Round(performanceCounter4.NextValue(), 2);
-                    if (v6 < 50)
+                    double cpu3 = Math.Round(performanceCounter4.NextValue(), 2);
+                    if (cpu3 < 50)
                     {
                         labelCPU3.ForeColor = Color.Lime;
                     }
-                    if (v6 > 50)
+                    if (cpu3 > 50)
                     {
                         labelCPU3.ForeColor = Color.Yellow;
                     }
-                    if (v6 > 70)
+                    if (cpu3 > 70)
                     {
                         labelCPU3.ForeColor = Color.Orange;
                     }
-                    if (v6 > 90)
+                    if (cpu3 > 90)
                     {
                         labelCPU3.ForeColor = Color.Red;
                     }
-                    labelCPU3.Text = @"" + v6 + "";
+                    labelCPU3.Text = @"" + cpu3 + "";
 
-                    double v7 = Math.Round(performanceCounterMem.NextValue(), 2);
-                    labelMemTot.Text = @"" + v7 + "";
+                    double memAvailable = Math.Round(performanceCounterMem.NextValue(), 2);
+                    labelMemTot.Text = @"" + memAvailable + "";
                 }
 #pragma warning disable 168
                 catch (Exception q2)
@@ -1073,9 +1068,9 @@ namespace V6
 
             // gray done item out
             // The queue may have been emptied while the batch ran.
-            int r1 = ((MainQ) Application.OpenForms["MainQ"]).listView1.Items.Count - 1;
-            if (r1 >= 0)
-                ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[r1].ForeColor = Color.DarkGray;
+            int lastRow = ((MainQ) Application.OpenForms["MainQ"]).listView1.Items.Count - 1;
+            if (lastRow >= 0)
+                ((MainQ) Application.OpenForms["MainQ"]).listView1.Items[lastRow].ForeColor = Color.DarkGray;
 
             ((MainQ) Application.OpenForms["MainQ"]).listView1.Location = pt;
         }
@@ -1099,9 +1094,9 @@ namespace V6
 
                     // The full paths are stored so that rows written from different working
                     // directories can be compared.
-                    string mySelf = Path.GetFullPath(textBoxRootDir.Text);
+                    string outputDir = Path.GetFullPath(textBoxRootDir.Text);
                     string myLog = Path.GetFullPath(logFileDir);
-                    string earlierIteration = Path.GetFullPath(cvOrigFile);
+                    string clipPath = Path.GetFullPath(cvOrigFile);
 
                     MySqlCommand comm = ((MainQ) Application.OpenForms["MainQ"]).sql.connect.CreateCommand();
                     sndString = @"INSERT INTO xcodes (sessiondate, " +
@@ -1130,7 +1125,7 @@ namespace V6
                     // sessionDate is the same for every clip in one batch run, so the rows of a
                     // run can be grouped by it.
                     comm.Parameters.AddWithValue("@sessiondate", sessionDate);
-                    comm.Parameters.AddWithValue("@clipname", earlierIteration);
+                    comm.Parameters.AddWithValue("@clipname", clipPath);
                     comm.Parameters.AddWithValue("@vcodec", labelCodec.Text);
                     comm.Parameters.AddWithValue("@acodec", labelAcodec.Text);
                     comm.Parameters.AddWithValue("@vprofile", labelProfile.Text);
@@ -1145,7 +1140,7 @@ namespace V6
                     comm.Parameters.AddWithValue("@rescale", labelScale.Text);
                     comm.Parameters.AddWithValue("@copyright", Properties.Settings.Default.copyright);
                     comm.Parameters.AddWithValue("@reelname", textBoxPrefix.Text);
-                    comm.Parameters.AddWithValue("@outputdir", mySelf);
+                    comm.Parameters.AddWithValue("@outputdir", outputDir);
                     comm.Parameters.AddWithValue("@logfile", logFileName);
                     comm.Parameters.AddWithValue("@logdir", myLog);
                     comm.ExecuteNonQuery();
