@@ -1322,10 +1322,6 @@ namespace V6
 
             //--get orig file name to manipulate
 
-            string orgFN = Path.GetFileName(cvOrigFile);
-            // orgNWE is the source name without the EDL index; the output, clip and interim files
-            // use origName, which has it.
-            string orgNWE = Path.GetFileNameWithoutExtension(cvOrigFile);
             string orgPath = Path.GetDirectoryName(cvOrigFile);
 
             //--2020/10/6 fixed relative dir problem on single letter folders

@@ -737,6 +737,10 @@ namespace V6
             }
             if(checkBoxBurn.Checked)
             {
+                // Stamps a centred timecode two line heights above the bottom of the frame. The colons
+                // are escaped with a backslash so the filter parser does not read them as option
+                // separators. The separator before the frame count is a semicolon for 30 and 29.97 fps
+                // and a colon otherwise.
                 string semi = ":";
                 if((Application.OpenForms["MainQ"] as MainQ).fps == "30" || (Application.OpenForms["MainQ"] as MainQ).fps == "29.97")
                 {
@@ -789,10 +793,6 @@ namespace V6
             labelCodec.Text = "MP4 HQ";
             setOptions();
             labelScale.Text = "1280x720";
-            // Stamps a centred timecode two line heights above the bottom of the frame. The colons
-            // are escaped with a backslash so the filter parser does not read them as option
-            // separators. The separator before the frame count is a semicolon for 30 and 29.97 fps
-            // and a colon otherwise.
             textBoxWidth.Text = "1280";
             textBoxHeight.Text = "720";
             labelProfile.Text = "6M";
