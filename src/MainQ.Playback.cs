@@ -73,8 +73,9 @@ namespace V6
             if (checkBox2.Checked)
             {
                 byte[] yesBytes = GetUtf8Bytes("yes");
-                // Format 1 passes the value as a string. Mute is set after loadfile is issued.
-                _mpvSetProperty(_mpvHandle, GetUtf8Bytes("mute"), 1, ref yesBytes);
+                // MpvFormatString passes the value as a string. Mute is set after loadfile is
+                // issued.
+                _mpvSetProperty(_mpvHandle, GetUtf8Bytes("mute"), MpvFormatString, ref yesBytes);
             }
         }
 
@@ -328,21 +329,21 @@ namespace V6
         {
             if (_mpvHandle == IntPtr.Zero) return;
             byte[] yesBytes = GetUtf8Bytes("yes");
-            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("pause"), 1, ref yesBytes);
+            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("pause"), MpvFormatString, ref yesBytes);
         }
 
         void Play()
         {
             if (_mpvHandle == IntPtr.Zero) return;
             byte[] noBytes = GetUtf8Bytes("no");
-            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("pause"), 1, ref noBytes);
+            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("pause"), MpvFormatString, ref noBytes);
         }
 
         public bool IsPaused()
         {
             if (_mpvHandle == IntPtr.Zero) return true;
             IntPtr result = IntPtr.Zero;
-            _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("pause"), 1, ref result);
+            _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("pause"), MpvFormatString, ref result);
             // mpv returns the pause property as "yes" or "no". The string it allocates is released
             // with _mpvFree.
             bool paused = (Marshal.PtrToStringAnsi(result) == "yes");
@@ -366,8 +367,7 @@ namespace V6
             // edits while it runs.
             if (!timerWait.Enabled)
             {
-                Point p = new Point(0, 0);
-                listView1.Location  = p;
+                listView1.Location  = new Point(0, 0);
                 labelTitle.Focus();
                 buttonPlayAll.Text  = ";";
                 index               = 0;
@@ -381,8 +381,7 @@ namespace V6
         {
             timerWait.Enabled   = false;
             buttonPlayAll.Text  = "4";
-            Point p = new Point(0, 0);
-            listView1.Location  = p;
+            listView1.Location  = new Point(0, 0);
             labelTitle.Focus();
             playList            = false;
             // The list is reset to its first item and unlocked even when no player exists.
@@ -466,13 +465,13 @@ namespace V6
 
         private void sendToMPV()
         {
-            Process     psi     = new Process();
+            Process     proc    = new Process();
             ProcessStartInfo si = new ProcessStartInfo();
             si.WindowStyle      = ProcessWindowStyle.Hidden;
             si.FileName         = "cmd.exe";
             si.Arguments        = argz;
-            psi.StartInfo       = si;
-            psi.Start();
+            proc.StartInfo      = si;
+            proc.Start();
         }
 
         private void trackBar1_Scroll(object sender, EventArgs e)
@@ -505,20 +504,20 @@ namespace V6
             try
             {
                 IntPtr result = IntPtr.Zero;
-                _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("playback-time"), 1, ref result);
+                _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("playback-time"), MpvFormatString, ref result);
                 label1.Text = Marshal.PtrToStringAnsi(result);
                 _mpvFree(result);
                 result = IntPtr.Zero;
-                _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("eof-reached"), 1, ref result);
+                _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("eof-reached"), MpvFormatString, ref result);
                 label4.Text = Marshal.PtrToStringAnsi(result);
                 _mpvFree(result);
                 if (op == 1)
                 {
                     // Playback seconds × fps gives the current frame, e.g. 10.0 s × 25 = frame
                     // 250.
-                    double timeSec = Double.Parse(label1.Text, CultureInfo.InvariantCulture) * frameRate;
-                    labelFrameNum.Text = Math.Floor(timeSec).ToString();
-                    trackBar1.Value    = (int)timeSec;
+                    double currentFrame = Double.Parse(label1.Text, CultureInfo.InvariantCulture) * frameRate;
+                    labelFrameNum.Text = Math.Floor(currentFrame).ToString();
+                    trackBar1.Value    = (int)currentFrame;
                 }
                 trackBar1.Maximum = (int)numFrames;
             }
@@ -603,20 +602,18 @@ namespace V6
         // scroll drag
         private void panelVScroll_MouseMove(object sender, MouseEventArgs e)
         {
-            if (activeControl == null || (object)activeControl != sender) return;
+            if (activeControl == null || activeControl != sender) return;
             Point modifiedLocation = e.Location;
             modifiedLocation.Offset(0, e.Location.Y - previousLocation.Y);
             if (modifiedLocation.Y > -1)
             {
                 // The offset scales with the item count, e.g. a 100 px drag over 10 items moves
                 // the list up by 20 px.
-                Point listLoc = new Point(0, 0 - modifiedLocation.Y * listView1.Items.Count / 50);
-                listView1.Location = listLoc;
+                listView1.Location = new Point(0, 0 - modifiedLocation.Y * listView1.Items.Count / 50);
             }
             if (modifiedLocation.Y < -1)
             {
-                Point listLoc = new Point(0, 0);
-                listView1.Location = listLoc;
+                listView1.Location = new Point(0, 0);
             }
         }
 
@@ -801,7 +798,7 @@ namespace V6
         {
             if (WindowState == FormWindowState.Maximized) return;
             if (e.Button == MouseButtons.Left)
-            { ReleaseCapture(); SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0); }
+            { ReleaseCapture(); SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0); }
         }
 
         public void openEDL()

@@ -439,8 +439,7 @@ namespace V6
             var address = GetProcAddress(_libMpvDll, name);
             if (address != IntPtr.Zero)
             {
-                var t = Marshal.GetDelegateForFunctionPointer(address, type);
-                return t;
+                return Marshal.GetDelegateForFunctionPointer(address, type);
             }
             return null;
         }
