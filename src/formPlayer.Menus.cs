@@ -329,9 +329,9 @@ namespace V6
             if (checkBoxZoom.Checked)
             {
                 // mpv's video-zoom is a base-2 logarithm, so 1 shows the picture at 200% and 0 at
-                // 100%. Format 1 passes the value as a string.
+                // 100%. MpvFormatString passes the value as a string.
                 var data = GetUtf8Bytes("1");
-                _mpvSetProperty(_mpvHandle, GetUtf8Bytes("video-zoom"), 1, ref data);
+                _mpvSetProperty(_mpvHandle, GetUtf8Bytes("video-zoom"), MpvFormatString, ref data);
                 Message.labelMessage.Text = "Zoom 200%";
                 Message.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
                 if (!Message.Visible) { Message.Show(this); }
@@ -340,7 +340,7 @@ namespace V6
             else
             {
                 var data = GetUtf8Bytes("0");
-                _mpvSetProperty(_mpvHandle, GetUtf8Bytes("video-zoom"), 1, ref data);
+                _mpvSetProperty(_mpvHandle, GetUtf8Bytes("video-zoom"), MpvFormatString, ref data);
                 Message.labelMessage.Text = "Zoom 100%";
                 Message.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
                 if (!Message.Visible) { Message.Show(this); }
@@ -352,14 +352,14 @@ namespace V6
         {
             if (_mpvHandle == IntPtr.Zero) return;
             var data = GetUtf8Bytes("eng");
-            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("alang"), 1, ref data);
+            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("alang"), MpvFormatString, ref data);
         }
 
         private void clearSelectionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (_mpvHandle == IntPtr.Zero) return;
             var data = GetUtf8Bytes("fre");
-            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("alang"), 1, ref data);
+            _mpvSetProperty(_mpvHandle, GetUtf8Bytes("alang"), MpvFormatString, ref data);
         }
 
         private void timer2_Tick(object sender, EventArgs e)
@@ -649,9 +649,9 @@ namespace V6
         private void formPlayer_DragDrop(object sender, DragEventArgs e)
         {
             // FileDrop gives an array of paths; only the first one is used.
-            string[] name1 = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            labelFileName.Text = name1[0];
-            origFile = name1[0];
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            labelFileName.Text = files[0];
+            origFile = files[0];
             buttonPlayPause.Text = "4";
             loadFile();
         }

@@ -51,9 +51,9 @@ namespace V6
                 // LParam packs the screen cursor position, with x in the low word and y in the
                 // high word. Each is signed: a monitor left of or above the primary one gives
                 // negative coordinates.
-                int LWORD = (short)((long)m.LParam & 0xFFFF);
-                int HIWORD = (short)(((long)m.LParam & 0xFFFF0000L) >> 16);
-                Point pos = new Point(LWORD, HIWORD);
+                int x = (short)((long)m.LParam & 0xFFFF);
+                int y = (short)(((long)m.LParam & 0xFFFF0000L) >> 16);
+                Point pos = new Point(x, y);
                 // The grip tests below compare against ClientSize, so the point must be in client
                 // coordinates.
                 pos = this.PointToClient(pos);
@@ -546,12 +546,12 @@ namespace V6
                     // playback-time is in seconds, so multiplying by frameRate gives a frame
                     // index. For example, 2.5 s at 25 fps gives 62.5: label2 shows 62 and the
                     // trackbar gets 62.
-                    double mul = (double.Parse(label1.Text, CultureInfo.InvariantCulture)) * frameRate;
-                    label2.Text = Math.Floor(mul).ToString();
+                    double currentFrame = (double.Parse(label1.Text, CultureInfo.InvariantCulture)) * frameRate;
+                    label2.Text = Math.Floor(currentFrame).ToString();
                     // Maximum is refreshed below and can still be short of the position, e.g. for
                     // a test pattern, which opens without loadFile reading its duration. A Value
                     // above Maximum throws and would end the tick, so it is held to Maximum.
-                    trackBar1.Value = (int)Math.Min(mul, trackBar1.Maximum);
+                    trackBar1.Value = (int)Math.Min(currentFrame, trackBar1.Maximum);
                 }
 
                 // label4 holds the duration text read in loadFile. For example, 10.0 s at 23.976
@@ -597,21 +597,19 @@ namespace V6
                 ptr = IntPtr.Zero;
                 _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("width"), MpvFormatString, ref ptr);
 
-                string property = Marshal.PtrToStringAnsi(ptr);
                 // If the width or height query throws (no picture, or mpv has not opened the file
                 // yet), frameWidth and frameHeight keep what getFileInfo read for this clip, or the
                 // previous clip's values when it found no size. The window is then sized from
                 // those values.
-                frameWidth = double.Parse(property);
+                frameWidth = double.Parse(Marshal.PtrToStringAnsi(ptr));
                 _mpvGetPropertyString(_mpvHandle, GetUtf8Bytes("height"), MpvFormatString, ref ptr);
-                string property2 = Marshal.PtrToStringAnsi(ptr);
-                frameHeight = double.Parse(property2);
+                frameHeight = double.Parse(Marshal.PtrToStringAnsi(ptr));
                 _mpvFree(ptr);
                 // label1 still holds the last playback-time text, so the trackbar is set from that
                 // value.
-                double mul3 = (double.Parse(label1.Text, CultureInfo.InvariantCulture)) * frameRate;
-                label2.Text = Math.Floor(mul3).ToString();
-                trackBar1.Value = (int)Math.Min(mul3, trackBar1.Maximum);
+                double currentFrame = (double.Parse(label1.Text, CultureInfo.InvariantCulture)) * frameRate;
+                label2.Text = Math.Floor(currentFrame).ToString();
+                trackBar1.Value = (int)Math.Min(currentFrame, trackBar1.Maximum);
                 numFrames = (double.Parse(label4.Text, CultureInfo.InvariantCulture)) * frameRate;
                 label5.Text = Math.Round(numFrames, 0).ToString();
                 trackBar1.Maximum = (int)numFrames;
@@ -765,12 +763,12 @@ namespace V6
 
 
 
-            int variables = 4;  // MPV_FORMAT_INT64
+            int windowIdFormat = 4;  // MPV_FORMAT_INT64
 
             // Reading Handle creates the picture box window if it does not exist yet. wid then
             // tells mpv to draw into that window.
-            var pformHandle = pictureBox1.Handle.ToInt64();
-            _mpvSetOption(_mpvHandle, GetUtf8Bytes("wid"), variables, ref pformHandle);
+            var windowId = pictureBox1.Handle.ToInt64();
+            _mpvSetOption(_mpvHandle, GetUtf8Bytes("wid"), windowIdFormat, ref windowId);
 
             DoMpvCommand("loadfile", origFile);
 
@@ -794,7 +792,7 @@ namespace V6
         {
             // The grip is 16x16 to match cGrip, so the drawn grip lines up with the bottom-right
             // hit-test area.
-            Rectangle r = new Rectangle(ClientSize.Width - 16, ClientSize.Height - 16, 16, 16);
+            Rectangle r = new Rectangle(ClientSize.Width - cGrip, ClientSize.Height - cGrip, cGrip, cGrip);
             ControlPaint.DrawSizeGrip(e.Graphics, BackColor, r);
             // The built-in grip is hidden so that it is not drawn on top of the custom one.
             SizeGripStyle = SizeGripStyle.Hide;
