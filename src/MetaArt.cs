@@ -22,7 +22,7 @@ namespace V6
         private string origFile;
         private string AppDir;
         private string error;
-        private string shortName;
+        private string outputFile;
         private string metaData;
         private string album;
         private string title;
@@ -134,8 +134,6 @@ namespace V6
         /// </summary>
         private void MetaArt_Load(object sender, EventArgs e)
         {
-            String Timestamp = DateTime.Now.ToString("yyyyMMddHHmmss");
-
             AppDir = Path.GetFullPath(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
             if (!Directory.Exists(AppDir + "\\Dali\\thumbs"))
             {
@@ -232,14 +230,14 @@ namespace V6
 
                 if (outputDialog.ShowDialog() == DialogResult.OK)
                 {
-                    shortName = outputDialog.FileName;
+                    outputFile = outputDialog.FileName;
                     getMeta();
 
                     // Input 0 is the audio and input 1 is the artwork. -map 0:0 -map 1:0 keeps
                     // only the first stream of each. -y lets the encoder overwrite the chosen file
                     // without prompting, since the save dialog has already asked.
                     argz = "-threads 8 -i \"" + origFile + "\" -i \"" + artFile +"\""
-                        + metaData + " -map 0:0 -map 1:0 -acodec alac -id3v2_version 3 -y \"" + shortName +"\"";
+                        + metaData + " -map 0:0 -map 1:0 -acodec alac -id3v2_version 3 -y \"" + outputFile +"\"";
                         labelConvertStatus.Visible = true;
 
                         bwRender.RunWorkerAsync();
@@ -353,22 +351,22 @@ namespace V6
             try
             {
 
-                Process dbx = new Process();
-                dbx.StartInfo.FileName = "ffmpeg.exe";
-                dbx.StartInfo.Arguments = argz;
-                dbx.StartInfo.UseShellExecute = false;
-                dbx.StartInfo.CreateNoWindow = true;
-                dbx.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                Process encoder = new Process();
+                encoder.StartInfo.FileName = "ffmpeg.exe";
+                encoder.StartInfo.Arguments = argz;
+                encoder.StartInfo.UseShellExecute = false;
+                encoder.StartInfo.CreateNoWindow = true;
+                encoder.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-                dbx.StartInfo.RedirectStandardError = true;
-                dbx.Start();
+                encoder.StartInfo.RedirectStandardError = true;
+                encoder.Start();
 
-                PID = dbx.Id;
+                PID = encoder.Id;
                 labelPID.Text = PID.ToString();
 
-                error = dbx.StandardError.ReadToEnd();
+                error = encoder.StandardError.ReadToEnd();
 
-                dbx.WaitForExit();
+                encoder.WaitForExit();
             }
             catch
             {
@@ -404,23 +402,23 @@ namespace V6
             try
             {
 
-                Process dbx = new Process();
-                dbx.StartInfo.FileName = "ffmpeg.exe";
-                dbx.StartInfo.Arguments = argz;
-                dbx.StartInfo.UseShellExecute = false;
-                dbx.StartInfo.CreateNoWindow = true;
-                dbx.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                Process encoder = new Process();
+                encoder.StartInfo.FileName = "ffmpeg.exe";
+                encoder.StartInfo.Arguments = argz;
+                encoder.StartInfo.UseShellExecute = false;
+                encoder.StartInfo.CreateNoWindow = true;
+                encoder.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-                dbx.StartInfo.RedirectStandardError = true;
-                dbx.Start();
+                encoder.StartInfo.RedirectStandardError = true;
+                encoder.Start();
 
-                PID = dbx.Id;
+                PID = encoder.Id;
                 Invoke(new MethodInvoker(() => labelPID.Text = PID.ToString()));
 
-                error = dbx.StandardError.ReadToEnd();
-                dbx.WaitForExit();
-                e.Result = dbx.ExitCode;
-                dbx.Close();
+                error = encoder.StandardError.ReadToEnd();
+                encoder.WaitForExit();
+                e.Result = encoder.ExitCode;
+                encoder.Close();
             }
             catch (Exception ex)
             {
@@ -436,8 +434,7 @@ namespace V6
         {
             try
             {
-                System.Diagnostics.Process procID = System.Diagnostics.Process.GetProcessById(PID);
-                procID.Kill();
+                System.Diagnostics.Process.GetProcessById(PID).Kill();
             }
             catch
             {
@@ -482,13 +479,13 @@ namespace V6
 
                 if (outputDialog.ShowDialog() == DialogResult.OK)
                 {
-                    shortName = outputDialog.FileName;
+                    outputFile = outputDialog.FileName;
                     getMeta();
 
                     // Same arguments as the M4A render except for the audio codec, so keep the two
                     // in step when changing either one.
                     argz = "-threads 8 -i \"" + origFile + "\" -i \"" + artFile + "\""
-                        + metaData + " -map 0:0 -map 1:0 -acodec libmp3lame -id3v2_version 3 -y \"" + shortName + "\"";
+                        + metaData + " -map 0:0 -map 1:0 -acodec libmp3lame -id3v2_version 3 -y \"" + outputFile + "\"";
 
                     labelConvertStatus.Visible = true;
 
